@@ -1,0 +1,4 @@
+namespace Maui.FenmeVel.Android {
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource {
+	}
+}
