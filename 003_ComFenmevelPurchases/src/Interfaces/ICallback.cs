@@ -5,8 +5,13 @@ using Java.Util;
 
 namespace Com.Fenmevel.Purchases.Interfaces {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.fenmevel.purchases.interfaces']/interface[@name='Callback']"
+	/// <summary>
+	/// The Java interface is generic in T, but the binding erases T to Java.Lang.Object. Callers
+	/// must cast the result themselves.
+	/// </summary>
 	[Register ("com/fenmevel/purchases/interfaces/Callback", "", "Com.Fenmevel.Purchases.Interfaces.ICallbackInvoker")]
-	public partial interface ICallback : global::Java.Interop.IJavaObject, global::Java.Interop.IJavaPeerable {
+	[global::Java.Interop.JavaTypeParameters(new string[]{"T"})]
+	public partial interface ICallback : global::Android.Runtime.IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fenmevel.purchases.interfaces']/interface[@name='Callback']/method[@name='onReceived' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
 		[Register ("onReceived", "(Ljava/lang/Object;)V", "GetOnReceived_Ljava_lang_Object_Handler:Com.Fenmevel.Purchases.Interfaces.ICallbackInvoker, Maui.FenmeVel.Android")]
 		void OnReceived (global:: Java.Lang.Object result);

@@ -7,7 +7,10 @@ using System.Collections.Generic;
 namespace Com.Fenmevel.Purchases.Interfaces {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.fenmevel.purchases.interfaces']/interface[@name='GetStoreProductsCallback']"
 	[Register ("com/fenmevel/purchases/interfaces/GetStoreProductsCallback", "", "Com.Fenmevel.Purchases.Interfaces.IGetStoreProductsCallbackInvoker, Maui.FenmeVel.Android")]
-	public partial interface IGetStoreProductsCallback : global::Java.Interop.IJavaObject, global::Java.Interop.IJavaPeerable {
+	/// <summary>
+	/// Callback for a store product lookup, mapped to the Java GetStoreProductsCallback.
+	/// </summary>
+	public partial interface IGetStoreProductsCallback : global::Android.Runtime.IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fenmevel.purchases.interfaces']/interface[@name='GetStoreProductsCallback']/method[@name='onError' and count(parameter)=1 and parameter[1][@type='com.fenmevel.purchases.PurchasesError']]"
 		[Register ("onError", "(Lcom/fenmevel/purchases/PurchasesError;)V", "GetOnError_Lcom_fenmevel_purchases_PurchasesError_Handler:Com.Fenmevel.Purchases.Interfaces.IGetStoreProductsCallbackInvoker, Maui.FenmeVel.Android")]
 		void OnError (global:: Com.Fenmevel.Purchases.PurchasesError error);

@@ -5,7 +5,11 @@ using Com.Fenmevel.Purchases;
 namespace Com.Fenmevel.Purchases.Interfaces {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.fenmevel.purchases.interfaces']/interface[@name='LogInCallback']"
 	[Register ("com/fenmevel/purchases/interfaces/LogInCallback", "", "Com.Fenmevel.Purchases.Interfaces.ILogInCallbackInvoker, Maui.FenmeVel.Android")]
-	public partial interface ILogInCallback : global::Java.Interop.IJavaObject, global::Java.Interop.IJavaPeerable {
+	/// <summary>
+	/// Callback for a login call. On any one call, expect either OnError or OnReceived from the
+	/// SDK.
+	/// </summary>
+	public partial interface ILogInCallback : global::Android.Runtime.IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fenmevel.purchases.interfaces']/interface[@name='LogInCallback']/method[@name='onError' and count(parameter)=1 and parameter[1][@type='com.fenmevel.purchases.PurchasesError']]"
 		[Register ("onError", "(Lcom/fenmevel/purchases/PurchasesError;)V", "GetOnError_Lcom_fenmevel_purchases_PurchasesError_Handler:Com.Fenmevel.Purchases.Interfaces.ILogInCallbackInvoker, Maui.FenmeVel.Android")]
 		void OnError (global:: Com.Fenmevel.Purchases.PurchasesError error);

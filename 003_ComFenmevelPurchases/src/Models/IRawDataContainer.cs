@@ -4,9 +4,14 @@ using Java.Interop;
 
 namespace Com.Fenmevel.Purchases.Models {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.fenmevel.purchases.models']/interface[@name='RawDataContainer']"
+	/// <summary>
+	/// Generic in DataType on the Java side. The binding erases it to Java.Lang.Object.
+	/// </summary>
 	[Register ("com/fenmevel/purchases/models/RawDataContainer", "", "Com.Fenmevel.Purchases.Models.IRawDataContainerInvoker")]
-	public partial interface IRawDataContainer : IJavaObject, IJavaPeerable {
+	[global::Java.Interop.JavaTypeParameters(new string[]{"DataType"})]
+	public partial interface IRawDataContainer : IJavaObject, IDisposable, IJavaPeerable {
 
+		// Callers must cast RawData to the concrete store type, and it may be null.
 		/// <summary>
 		/// The connector string names the invoker method that builds the native callback, and the
 		/// assembly that holds it, for Java calls into managed implementations.

@@ -1,0 +1,17 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Amazon.Device.Simplesignin.Model.Response {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.amazon.device.simplesignin.model.response']/class[@name='UnlinkUserAccountResponse']"
+	[global::Android.Runtime.Register ("com/amazon/device/simplesignin/model/response/UnlinkUserAccountResponse", DoNotGenerateAcw=true)]
+	public sealed partial class UnlinkUserAccountResponse : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/amazon/device/simplesignin/model/response/UnlinkUserAccountResponse", typeof (UnlinkUserAccountResponse));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		internal UnlinkUserAccountResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
