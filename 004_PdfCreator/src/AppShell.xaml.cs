@@ -1,6 +1,5 @@
 using PdfCreator.Pages;
 using PdfCreator.Pages.Base;
-using PdfCreator.Pages.Utilities;
 
 namespace PdfCreator;
 

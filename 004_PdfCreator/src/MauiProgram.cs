@@ -8,7 +8,7 @@ using SkiaSharp.Views.Maui.Controls.Hosting;
 using Syncfusion.Maui.Core.Hosting;
 using Syncfusion.Maui.PdfViewer;
 using ZXing.Net.Maui.Controls;
-using IElementHandler = Microsoft.Maui.Handlers.IElementHandler;
+using IElementHandler = Microsoft.Maui.IElementHandler;
 using RippleDrawable = Android.Graphics.Drawables.RippleDrawable;
 using ColorStateList = Android.Content.Res.ColorStateList;
 using Color = Android.Graphics.Color;

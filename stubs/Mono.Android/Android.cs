@@ -1,7 +1,11 @@
-// Stand-in for Mono.Android (the Android and Java API): the Java runtime and the device don't run here.
+// Stand-in for Mono.Android (the Android and Java API): the Java runtime doesn't run here; the device's calls work on the host's folders.
 #nullable enable
 using System;
 using System.IO;
+using System.Linq;
+using SkiaSharp;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.Rendering.Skia;
 
 namespace Android.App
 {
@@ -30,14 +34,25 @@ namespace Android.App
     public class Activity : Android.Content.Context
     {
         public virtual Android.Content.Intent? Intent { get; set; }
+        public virtual bool IsFinishing { get; private set; }
         protected virtual void OnCreate(Android.OS.Bundle? savedInstanceState) { }
         protected virtual void OnResume() { }
         protected virtual void OnNewIntent(Android.Content.Intent? intent) { }
-        public virtual void Finish() { }
+        public virtual void Finish() => IsFinishing = true;
+        internal void PerformCreate(Android.OS.Bundle? savedInstanceState) => OnCreate(savedInstanceState);
+        internal void PerformResume() => OnResume();
     }
     public class Application : Android.Content.Context
     {
-        public static Android.Content.Context Context => throw new NotSupportedException();
+        protected Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { Context = this; }
+        public static Android.Content.Context Context { get; private set; } = null!;
+        public virtual void OnCreate() { }
+    }
+    // What the system does to start an activity: the host (the device) calls these.
+    public class Instrumentation : Java.Lang.Object
+    {
+        public virtual void CallActivityOnCreate(Activity activity, Android.OS.Bundle? icicle) => activity.PerformCreate(icicle);
+        public virtual void CallActivityOnResume(Activity activity) => activity.PerformResume();
     }
 }
 namespace Android.Content.PM
@@ -65,11 +80,14 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        protected Context() { }
+        protected Context(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public const string InputMethodService = "input_method";
-        public virtual ContentResolver? ContentResolver => throw new NotSupportedException();
-        public virtual string? PackageName => throw new NotSupportedException();
-        public virtual Java.Lang.Object? GetSystemService(string name) => throw new NotSupportedException();
-        public virtual void StartActivity(Intent? intent) => throw new NotSupportedException();
+        public virtual ContentResolver? ContentResolver { get; } = new();
+        public virtual string? PackageName => "com.companyname.pdfcreator";
+        public virtual Java.Lang.Object? GetSystemService(string name) => name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager() : null;
+        // Another app's screen (e.g. the system settings) would open: the device shows what was asked.
+        public virtual void StartActivity(Intent? intent) => Console.WriteLine($"[Android] start activity {intent?.Action} {intent?.Data}");
     }
     public class Intent : Java.Lang.Object
     {
@@ -87,12 +105,51 @@ namespace Android.Content
     {
         NewTask = 268435456,
     }
-    public abstract class ContentResolver : Java.Lang.Object
+    // Files of the device's shared storage (Environment.ExternalStorageDirectory, a host folder); a content URI
+    // names a file by its path in that folder, the MediaStore files URI lists the folder.
+    public class ContentResolver : Java.Lang.Object
     {
         public const string SchemeContent = "content";
         public const string SchemeFile = "file";
-        public Stream? OpenInputStream(Android.Net.Uri uri) => throw new NotSupportedException();
-        public Android.Database.ICursor? Query(Android.Net.Uri uri, string[]? projection, string? selection, string[]? selectionArgs, string? sortOrder) => throw new NotSupportedException();
+        static readonly string[] Columns = ["_display_name", Android.Provider.MediaStore.IMediaColumns.Data, Android.Provider.MediaStore.IMediaColumns.Size, Android.Provider.MediaStore.Files.FileColumns.DateModified];
+        public Stream? OpenInputStream(Android.Net.Uri uri) => File.OpenRead(FilePath(uri));
+        // The app's only selection is "mime_type IN (?,...)" (or "=?"): the arguments are the MIME types wanted.
+        public Android.Database.ICursor? Query(Android.Net.Uri uri, string[]? projection, string? selection, string[]? selectionArgs, string? sortOrder)
+        {
+            if (uri.ToString() != Android.Provider.MediaStore.Files.GetContentUri("external")!.ToString())
+                return new Cursor([new FileInfo(FilePath(uri))]);
+            var folder = Android.OS.Environment.ExternalStorageDirectory!.Path;
+            return new Cursor(Directory.EnumerateFiles(folder, "*", SearchOption.AllDirectories)
+                .Where(f => selection == null || selectionArgs!.Contains(MimeType(f))).Select(f => new FileInfo(f)).ToList());
+        }
+        static string FilePath(Android.Net.Uri uri) => uri.Scheme == SchemeContent
+            ? Path.Join(Android.OS.Environment.ExternalStorageDirectory!.Path, uri.Path) : uri.Path!;
+        static string? MimeType(string file) => Path.GetExtension(file).ToLowerInvariant() switch
+        {
+            ".pdf" => "application/pdf",
+            ".doc" => "application/msword",
+            ".docx" => "application/vnd.openxmlformats-officedocument.wordprocessingml.document",
+            ".xls" => "application/vnd.ms-excel",
+            ".xlsx" => "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet",
+            ".pptx" => "application/vnd.openxmlformats-officedocument.presentationml.presentation",
+            _ => null,
+        };
+        sealed class Cursor(System.Collections.Generic.List<FileInfo> rows) : Java.Lang.Object, Android.Database.ICursor
+        {
+            int position = -1;
+            public bool MoveToFirst() { position = 0; return rows.Count > 0; }
+            public bool MoveToNext() => ++position < rows.Count;
+            public int GetColumnIndex(string? columnName) => Array.IndexOf(Columns, columnName);
+            public string? GetString(int columnIndex) => columnIndex switch
+            {
+                0 => rows[position].Name,
+                1 => rows[position].FullName,
+                2 => rows[position].Length.ToString(),
+                3 => new DateTimeOffset(rows[position].LastWriteTimeUtc).ToUnixTimeSeconds().ToString(),
+                _ => throw new IndexOutOfRangeException(),
+            };
+            public void Close() { }
+        }
     }
 }
 namespace Android.Content.Res
@@ -117,9 +174,16 @@ namespace Android.Net
 {
     public abstract class Uri : Java.Lang.Object
     {
-        public static Uri? Parse(string? uriString) => throw new NotSupportedException();
+        public static Uri? Parse(string? uriString) => uriString == null ? null : new StringUri(uriString);
         public abstract string? Scheme { get; }
         public abstract string? Path { get; }
+        sealed class StringUri(string text) : Uri
+        {
+            readonly System.Uri uri = new(text);
+            public override string? Scheme => uri.Scheme;
+            public override string? Path => System.Uri.UnescapeDataString(uri.AbsolutePath);
+            public override string ToString() => text;
+        }
     }
 }
 namespace Android.OS
@@ -140,7 +204,8 @@ namespace Android.OS
     {
         public static class VERSION
         {
-            public static BuildVersionCodes SdkInt => throw new NotSupportedException();
+            // The device's Android version (settable; a recent one by default).
+            public static BuildVersionCodes SdkInt { get; set; } = (BuildVersionCodes)34;
         }
     }
     public enum BuildVersionCodes
@@ -154,11 +219,15 @@ namespace Android.OS
     }
     public class ParcelFileDescriptor : Java.Lang.Object
     {
-        public static ParcelFileDescriptor? Open(Java.IO.File? file, ParcelFileMode mode) => throw new NotSupportedException();
+        internal string FilePath = "";
+        public static ParcelFileDescriptor? Open(Java.IO.File? file, ParcelFileMode mode) =>
+            File.Exists(file!.Path) ? new() { FilePath = file.Path } : throw new FileNotFoundException(file.Path);
     }
     public static class Environment
     {
-        public static bool IsExternalStorageManager => throw new NotSupportedException();
+        // The device's shared storage: a host folder the host sets. "All files access" is granted unless set otherwise.
+        public static Java.IO.File? ExternalStorageDirectory { get; set; }
+        public static bool IsExternalStorageManager { get; set; } = true;
     }
 }
 namespace Android.Graphics
@@ -169,15 +238,24 @@ namespace Android.Graphics
     }
     public sealed class Bitmap : Java.Lang.Object
     {
-        public static Bitmap? CreateBitmap(int width, int height, Config? config) => throw new NotSupportedException();
-        public bool Compress(CompressFormat? format, int quality, Stream? stream) => throw new NotSupportedException();
+        internal readonly SKBitmap Pixels;
+        Bitmap(SKBitmap pixels) { Pixels = pixels; }
+        public static Bitmap? CreateBitmap(int width, int height, Config? config) => new(new SKBitmap(width, height));
+        // PNG is the only format the app asks for.
+        public bool Compress(CompressFormat? format, int quality, Stream? stream)
+        {
+            using var data = SKImage.FromBitmap(Pixels).Encode(SKEncodedImageFormat.Png, quality);
+            data.SaveTo(stream!);
+            return true;
+        }
+        protected override void Dispose(bool disposing) => Pixels.Dispose();
         public sealed class Config : Java.Lang.Object
         {
-            public static Config? Argb8888 => throw new NotSupportedException();
+            public static Config? Argb8888 { get; } = new();
         }
         public sealed class CompressFormat : Java.Lang.Object
         {
-            public static CompressFormat? Png => throw new NotSupportedException();
+            public static CompressFormat? Png { get; } = new();
         }
     }
     public sealed class Rect : Java.Lang.Object { }
@@ -189,16 +267,38 @@ namespace Android.Graphics.Pdf
     {
         ForDisplay = 1,
     }
+    // Pages drawn by PdfPig's Skia renderer, at the page's size in points as on a device.
     public sealed class PdfRenderer : Java.Lang.Object
     {
-        public PdfRenderer(Android.OS.ParcelFileDescriptor? input) { }
-        public Page? OpenPage(int index) => throw new NotSupportedException();
+        readonly PdfDocument document;
+        public PdfRenderer(Android.OS.ParcelFileDescriptor? input)
+        {
+            document = PdfDocument.Open(input!.FilePath);
+            document.AddSkiaPageFactory();
+        }
+        public Page? OpenPage(int index) => new(document, index + 1);
+        protected override void Dispose(bool disposing) => document.Dispose();
         public sealed class Page : Java.Lang.Object
         {
-            public int Width => throw new NotSupportedException();
-            public int Height => throw new NotSupportedException();
-            public void Render(Android.Graphics.Bitmap? destination, Android.Graphics.Rect? destClip, Android.Graphics.Matrix? transform, PdfRenderMode renderMode) => throw new NotSupportedException();
-            public void Close() => throw new NotSupportedException();
+            readonly PdfDocument document;
+            readonly int number;
+            internal Page(PdfDocument document, int number)
+            {
+                this.document = document;
+                this.number = number;
+                var size = document.GetPageSize(number);
+                Width = (int)size.Width;
+                Height = (int)size.Height;
+            }
+            public int Width { get; }
+            public int Height { get; }
+            public void Render(Android.Graphics.Bitmap? destination, Android.Graphics.Rect? destClip, Android.Graphics.Matrix? transform, PdfRenderMode renderMode)
+            {
+                using var picture = document.GetPageAsSKPicture(number);
+                using var canvas = new SKCanvas(destination!.Pixels);
+                canvas.DrawPicture(picture);
+            }
+            public void Close() { }
         }
     }
 }
@@ -221,7 +321,7 @@ namespace Android.Provider
         }
         public sealed class Files : Java.Lang.Object
         {
-            public static Android.Net.Uri? GetContentUri(string? volumeName) => throw new NotSupportedException();
+            public static Android.Net.Uri? GetContentUri(string? volumeName) => Android.Net.Uri.Parse($"content://media/{volumeName}/file");
             public sealed class FileColumns : Java.Lang.Object
             {
                 public const string DateModified = "date_modified";
@@ -235,14 +335,15 @@ namespace Android.Views { internal sealed class View : Java.Lang.Object { } }
 namespace Android.Widget { internal sealed class Toast : Java.Lang.Object { } }
 namespace Android.Views.InputMethods
 {
+    // The device's keyboard is English (US).
     public sealed class InputMethodManager : Java.Lang.Object
     {
-        public InputMethodSubtype? CurrentInputMethodSubtype => throw new NotSupportedException();
+        public InputMethodSubtype? CurrentInputMethodSubtype { get; } = new();
     }
     public sealed class InputMethodSubtype : Java.Lang.Object
     {
-        public string LanguageTag => throw new NotSupportedException();
-        public string Locale => throw new NotSupportedException();
+        public string LanguageTag => "en-US";
+        public string Locale => "en_US";
     }
 }
 namespace Android.Webkit { internal sealed class MimeTypeMap : Java.Lang.Object { } }

@@ -40,7 +40,7 @@ namespace Java.Net { public class URL : Java.Lang.Object { } }
 namespace Java.Util { public sealed class Locale : Java.Lang.Object { } }
 namespace Java.Util { public class Date : Java.Lang.Object { } }
 namespace Java.Util.Concurrent { public interface IExecutorService : Android.Runtime.IJavaObject, Java.Interop.IJavaPeerable { } }
-namespace Java.IO { public class File : Java.Lang.Object { public File(string pathname) { } } }
+namespace Java.IO { public class File : Java.Lang.Object { public File(string pathname) { Path = pathname; } public string Path { get; } } }
 namespace Org.Json { public class JSONObject : Java.Lang.Object { } }
 namespace Kotlin { public sealed class Pair : Java.Lang.Object { } }
 namespace KotlinX.Serialization { public interface IKSerializer : Android.Runtime.IJavaObject, Java.Interop.IJavaPeerable { } }

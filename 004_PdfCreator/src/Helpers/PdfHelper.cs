@@ -4,7 +4,7 @@ using PdfCreator.Pages;
 using PdfCreator.Pages.CustomViews;
 using PdfCreator.Services;
 using SkiaSharp;
-using Syncfusion.Drawing;
+using Syncfusion.Drawing; using PointF = Syncfusion.Drawing.PointF; using SizeF = Syncfusion.Drawing.SizeF; using Color = Syncfusion.Drawing.Color;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Barcode;
 using Syncfusion.Pdf.Graphics;
@@ -183,8 +183,8 @@ public class PdfHelper
 		int green = (int)(color.Green * 255);
 		int blue = (int)(color.Blue * 255);
 
-		// Alpha is cast without scaling, so it becomes 0 or 1 on the 0..255 scale.
-		return new PdfSolidBrush(Color.FromArgb((int)color.Alpha, red, green, blue));
+		// Alpha is scaled to 0..255 like the other channels.
+		return new PdfSolidBrush(Color.FromArgb((int)(color.Alpha * 255), red, green, blue));
 	}
 
 	public static PdfSolidBrush GetViewSolidColor(Microsoft.Maui.Graphics.Color color)
@@ -196,7 +196,7 @@ public class PdfHelper
 		int green = (int)(color.Green * 255);
 		int blue = (int)(color.Blue * 255);
 
-		return new PdfSolidBrush(Color.FromArgb((int)color.Alpha, red, green, blue));
+		return new PdfSolidBrush(Color.FromArgb((int)(color.Alpha * 255), red, green, blue));
 	}
 
 	public static string PrintDocument(List<global::PdfCreator.Pages.CustomViews.PageView> pages, string docName)
@@ -424,15 +424,15 @@ public class PdfHelper
 		// Assumes every column and row has an absolute size; Value is used directly as points.
 		foreach (var col in table.Table.ColumnDefinitions)
 		{
-			var width = (float)col.Width.Value;
-			pdfGrid.Columns.Add().Width = width;
+			var colWidth = (float)col.Width.Value;
+			pdfGrid.Columns.Add().Width = colWidth;
 
 		}
 
 		foreach (var row in table.Table.RowDefinitions)
 		{
-			var height = (float)row.Height.Value;
-			pdfGrid.Rows.Add().Height = height;
+			var rowHeight = (float)row.Height.Value;
+			pdfGrid.Rows.Add().Height = rowHeight;
 		}
 
 		// Disabled cells are excluded; they take no style or value and are left to the spans of
@@ -595,12 +595,12 @@ public class PdfHelper
 			int redo = (int)(qr.ForegroundColorQR.Red * 255);
 			int greeno = (int)(qr.ForegroundColorQR.Green * 255);
 			int blueo = (int)(qr.ForegroundColorQR.Blue * 255);
-			var itemBackSolidBrushFront = Syncfusion.Drawing.Color.FromArgb((int)qr.ForegroundColorQR.Alpha, redo, greeno, blueo);
+			var itemBackSolidBrushFront = Syncfusion.Drawing.Color.FromArgb((int)(qr.ForegroundColorQR.Alpha * 255), redo, greeno, blueo);
 
 			int red = (int)(qr.BackgroundColorQR.Red * 255);
 			int green = (int)(qr.BackgroundColorQR.Green * 255);
 			int blue = (int)(qr.BackgroundColorQR.Blue * 255);
-			var itemBackSolidBrush = Syncfusion.Drawing.Color.FromArgb((int)qr.BackgroundColorQR.Alpha, red, green, blue);
+			var itemBackSolidBrush = Syncfusion.Drawing.Color.FromArgb((int)(qr.BackgroundColorQR.Alpha * 255), red, green, blue);
 
 			var barcode = new PdfQRBarcode
 			{

@@ -1,4 +1,4 @@
-using Syncfusion.Drawing;
+using Syncfusion.Drawing; using SizeF = Syncfusion.Drawing.SizeF;
 
 namespace PdfCreator.Models
 {

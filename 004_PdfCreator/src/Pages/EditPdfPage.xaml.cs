@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Core;
-using PdfCreator.Enums;
 using PdfCreator.Helpers;
 using PdfCreator.Models;
 using PdfCreator.Pages.Base;
@@ -7,9 +6,7 @@ using PdfCreator.Services;
 using System.IO;
 using CommunityToolkit.Maui.Views;
 using Syncfusion.Maui.PdfViewer;
-using PdfCreator.ModeManager;
 using PdfCreator.Pages.ContentViews.Dialogs;
-using PdfCreator.Services.Interface;
 using PdfCreator.Resources.Texts;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.ApplicationModel;

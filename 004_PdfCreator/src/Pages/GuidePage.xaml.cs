@@ -2,7 +2,9 @@ namespace PdfCreator.Pages;
 
 using PdfCreator.Pages;
 using PdfCreator.Pages.Base;
+using PdfCreator.Resources.Texts;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 public partial class GuidePage : BasePage
 {
@@ -12,9 +14,14 @@ public partial class GuidePage : BasePage
     /// </summary>
     ToolbarItem? optionButton = null;
 
+    /// <summary>
+    /// Code-behind for the guide page; all layout lives in GuidePage.xaml.
+    /// </summary>
     public GuidePage()
     {
         InitializeComponent();
+        // Sets the same title the XAML binds, so it must be kept in step with it.
+        Title = ControlTexts.PageTitle_Guide;
     }
 
     protected override void OnAppearing()

@@ -1,6 +1,7 @@
 using CommunityToolkit.Maui.Core;
 using Microsoft.Maui.Graphics;
 using PdfCreator.Helpers;
+using Enums = PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Extensions;
 using PdfCreator.Models;
 using PdfCreator.Models.ModelViews;

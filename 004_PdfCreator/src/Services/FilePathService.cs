@@ -1,4 +1,3 @@
-using PdfCreator.Helpers.Base;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Extensions;
 using PdfCreator.Models;

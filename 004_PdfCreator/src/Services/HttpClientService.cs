@@ -14,17 +14,20 @@ public static class HttpClientService
         Timeout = TimeSpan.FromSeconds(40)
     };
 
+    // When PDFCREATOR_WEB_SERVICES names a server (the stand-in stubs/WebServices), requests go there with their path and query.
+    public static string Route(string url) => Environment.GetEnvironmentVariable("PDFCREATOR_WEB_SERVICES") is { Length: > 0 } server
+        ? server.TrimEnd('/') + new Uri(url).PathAndQuery : url;
 
 
     public static async Task<ResultType> Get<ResultType>(string endpoint)
     {
         try
         {
-            var response = await httpClient.GetAsync(endpoint);
+            var response = await httpClient.GetAsync(Route(endpoint));
             if (!response.IsSuccessStatusCode)
             {
                 await Task.Delay(100);
-                response = await httpClient.GetAsync(endpoint); // Retry once
+                response = await httpClient.GetAsync(Route(endpoint)); // Retry once
             }
 
             var responseAsString = await response.Content.ReadAsStringAsync();
@@ -43,7 +46,7 @@ public static class HttpClientService
     {
         try
         {
-            var response = await httpClient.GetByteArrayAsync(endpoint);
+            var response = await httpClient.GetByteArrayAsync(Route(endpoint));
 
             return response;
         }
@@ -58,7 +61,7 @@ public static class HttpClientService
     {
         try
         {
-            var response = await httpClient.GetStringAsync(endpoint);
+            var response = await httpClient.GetStringAsync(Route(endpoint));
 
             return response;
         }

@@ -6,7 +6,6 @@ using PdfCreator.Helpers;
 using PdfCreator.Resources.Texts;
 using PdfCreator.Pages.Base;
 using Microsoft.Maui.Storage;
-using AppSettingsPage = PdfCreator.Helpers.AppSettings.BasePage;
 
 namespace PdfCreator.Services;
 
@@ -69,12 +68,12 @@ public static class SubscriptionHelper
                 if (result.IsSuccess)
                 {
                     AdMobHelper.IsEnabled = false;
-                    AppSettingsPage.DisableAdsView();
+                    AppSettings.BasePage.DisableAdsView();
 
-                    await AppSettingsPage.ShowSubscriptionView();
+                    await AppSettings.BasePage.ShowSubscriptionView();
 
                     AdMobHelper.IsEnabled = false;
-                    AppSettingsPage.DisableAdsView();
+                    AppSettings.BasePage.DisableAdsView();
                     SaveSubscriptionLocally();
                 }
                 else

@@ -26,7 +26,7 @@ public class FontFamilyConversionHelper : IValueConverter
         try
         {
             using var client = new System.Net.Http.HttpClient();
-            var fontBytes = client.GetByteArrayAsync(uri).Result;
+            var fontBytes = client.GetByteArrayAsync(Services.HttpClientService.Route(uri)).Result;
             File.WriteAllBytes(path, fontBytes);
             return path;
         }

@@ -120,7 +120,7 @@ public enum EditorAction
     CellSpanRow,
     CellSpanColumn
 }
-public enum Expansion { Maximize, Minimize, Horizontal, Vertical }
+public enum Expansion { Maximize, Minimize, Horizontal, Vertical, None }
 public enum FileDirectory
 {
     Cache,
@@ -200,4 +200,28 @@ public enum StringProperty
 {
     Text,
     FontFamily
+}
+/// <summary>
+/// Weight and style of a font file; the name is part of the saved file name (family + type + ".ttf").
+/// </summary>
+public enum FontFileType
+{
+    Thin,
+    ExtraLight,
+    Light,
+    Normal,
+    Medium,
+    SemiBold,
+    Bold,
+    ExtraBold,
+    Black,
+    Italic,
+    ThinItalic,
+    ExtraLightItalic,
+    LightItalic,
+    MediumItalic,
+    SemiBoldItalic,
+    BoldItalic,
+    ExtraBoldItalic,
+    BlackItalic
 }

@@ -450,7 +450,7 @@ namespace PdfCreator.Helpers.Gestures
 
                 currentLines.Clear();
                 otherViewsCoordinates.Clear();
-                foreach (View item in currentPage.CurrentPage.ContentGrid.Where(x => x is CustomLine))
+                foreach (View item in currentPage.CurrentPage.ContentGrid.Where(x => x is CustomLine).ToList())
                 {
                     currentPage.RemoveView(item);
                 }

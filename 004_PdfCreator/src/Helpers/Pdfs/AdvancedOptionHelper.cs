@@ -9,7 +9,7 @@ using Syncfusion.OfficeChart;
 using Syncfusion.Pdf;
 using Syncfusion.PresentationRenderer;
 using Syncfusion.XlsIO;
-using Syncfusion.XlsIORenderer;
+using Syncfusion.XlsIORenderer; using LayoutOptions = Syncfusion.XlsIORenderer.LayoutOptions;
 using SkiaSharp;
 
 namespace PdfCreator.Helpers.Pdfs

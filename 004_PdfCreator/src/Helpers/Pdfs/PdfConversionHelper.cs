@@ -11,7 +11,7 @@ using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Parsing;
 using Syncfusion.Presentation;
 using Syncfusion.PresentationRenderer;
-using Syncfusion.XlsIO;
+using Syncfusion.XlsIO; using IApplication = Syncfusion.XlsIO.IApplication;
 using Syncfusion.XlsIORenderer;
 
 namespace PdfCreator.Helpers.Pdfs;
@@ -68,7 +68,7 @@ public static class PdfConversionHelper
     public static ConversionResult ConvertFromPdf(List<FileModel> fileModels, ConversionOptions options, CancellationToken token)
     {
         List<FileModel> resultFiles = new List<FileModel>();
-        if (options.ConversionType == ConversionType.PdfToImages)
+        if (options.ConversionType == ConversionType.PdfToImage)
             resultFiles = PdfToImage(fileModels, options, token);
         var result = new ConversionResult(resultFiles);
         result.GetSizeAmmount();

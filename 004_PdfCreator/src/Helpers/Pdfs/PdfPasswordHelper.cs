@@ -43,8 +43,8 @@ namespace PdfCreator.Helpers.Pdfs
 
         public static ConversionResult RemovePassword(FileModel file, string password, CancellationToken token)
         {
-            // The unlocked copy is named with the same EditType.Locked as a locked one.
-            var newFile = FilePathService.CreateSameName(file.FilePath, EditType.Locked, FileExtension.Same);
+            // The unlocked copy is named with EditType.Unlocked.
+            var newFile = FilePathService.CreateSameName(file.FilePath, EditType.Unlocked, FileExtension.Same);
             token.ThrowIfCancellationRequested();
             using FileStream fileStream = File.OpenRead(file.FilePath);
             using PdfLoadedDocument pdfDocument = new PdfLoadedDocument(fileStream, password);
@@ -68,7 +68,7 @@ namespace PdfCreator.Helpers.Pdfs
             {
                 // The message task is discarded, so the caller gets false without waiting for the
                 // message.
-                _ = BasePage.ShowMessage(ConversionsTexts.AddPassword_Error_EntriesNotFill);
+                BasePage.ShowMessage(ConversionsTexts.AddPassword_Error_EntriesNotFill);
                 return false;
             }
             return true;
@@ -90,7 +90,7 @@ namespace PdfCreator.Helpers.Pdfs
                 var message = ex.Message.Contains("password")
                                                 ? ConversionsTexts.InvalidPassword
                                                 : ConversionsTexts.GenericError;
-                _ = BasePage.ShowMessage(message);
+                BasePage.ShowMessage(message);
                 return false;
             }
         }
@@ -105,7 +105,7 @@ namespace PdfCreator.Helpers.Pdfs
                 using var fs = new FileStream(file.FilePath, FileMode.Open, FileAccess.Read);
                 using var doc = new PdfLoadedDocument(fs);
                 // This message is hardcoded, not taken from the localized texts.
-                _ = BasePage.ShowMessage("The selected PDF is not password-protected and can be opened directly");
+                BasePage.ShowMessage("The selected PDF is not password-protected and can be opened directly");
                 return false;
             }
             catch

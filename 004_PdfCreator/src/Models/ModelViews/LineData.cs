@@ -7,6 +7,8 @@ namespace PdfCreator.Models.ModelViews
     /// </summary>
     public class LineData
     {
+        // Ids of the six guide lines (DragHelper's slots): the edges and centre of a view on each axis.
+        public const string StartX = nameof(StartX), CenterX = nameof(CenterX), EndX = nameof(EndX), StartY = nameof(StartY), CenterY = nameof(CenterY), EndY = nameof(EndY);
         public string Id;
         public double LinePosition;
         public View AssociatedView;

@@ -1,4 +1,3 @@
-using PdfCreator.Helpers.Classes;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Interfaces;
 using System.Threading.Tasks;

@@ -37,7 +37,7 @@ public partial class FromPdfConversionPage : BasePage, IUpdatablePage, IMultiSel
     /// <summary>
     /// The selected pdf file.
     /// </summary>
-    private FileModel selectedFile;
+    private ObservableFileModel selectedFile;
 
     /// <summary>
     /// Select multi projects

@@ -9,7 +9,6 @@ using PdfCreator.Pages.ContentViews.Dialogs;
 using PdfCreator.Pages.ContentViews.Warnings;
 using PdfCreator.Pages.Results;
 using PdfCreator.Resources.Texts;
-using PdfCreator.ViewModels;
 using Syncfusion.Maui.Core.Carousel;
 
 namespace PdfCreator.Pages.Conversions;

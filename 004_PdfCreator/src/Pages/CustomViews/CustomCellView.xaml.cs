@@ -5,7 +5,6 @@ using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Models;
 using PdfCreator.Models.ModelViews;
-using PdfCreator.Pages.CreationPages;
 using PdfCreator.Services;
 using System;
 using System.Threading.Tasks;

@@ -1,7 +1,4 @@
 using PdfCreator.Helpers;
-using PdfCreator.Helpers.AttributeList;
-using PdfCreator.Helpers.Commands;
-using PdfCreator.Helpers.Converter;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Extensions;
 using PdfCreator.Models;

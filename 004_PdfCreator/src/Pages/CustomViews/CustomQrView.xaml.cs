@@ -6,7 +6,6 @@ using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Models.ModelViews;
 using PdfCreator.Pages.CustomViews.Controls;
 using PdfCreator.Services;
-using PdfCreator.ViewsPDFCreate;
 using ZXing.Net.Maui.Controls;
 
 namespace PdfCreator.Pages.CustomViews;

@@ -2,11 +2,8 @@ using CommunityToolkit.Maui.Extensions;
 using PdfCreator.Helpers;
 using PdfCreator.Helpers.Extensions;
 using PdfCreator.Helpers.Gestures;
-using PdfCreator.Helpers.Gestures.GestureListeners;
-using PdfCreator.Interfaces.ScaleAwareINterface;
 using PdfCreator.Models.ModelViews;
 using PdfCreator.Pages.CustomViews.Controls;
-using PdfCreator.Pages.Popups;
 using PdfCreator.Services;
 namespace PdfCreator.Pages.CustomViews;
 

@@ -8,8 +8,6 @@ using Syncfusion.Maui.PdfViewer;
 using Application = Microsoft.Maui.Controls.Application;
 using Grid = Microsoft.Maui.Controls.Grid;
 using ScrolledEventArgs = Microsoft.Maui.Controls.ScrolledEventArgs;
-using PdfCreator.Utilities;
-using PdfCreator.Helpers.Logger;
 
 namespace PdfCreator.Pages.Menus;
 

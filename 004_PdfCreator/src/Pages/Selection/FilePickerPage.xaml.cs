@@ -1,12 +1,10 @@
 using PdfCreator.Helpers;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Interfaces;
-using PdfCreator.Managers;
 using PdfCreator.Models;
 using PdfCreator.Pages.Base;
 using PdfCreator.Pages.ContentViews.Dialogs;
 using PdfCreator.Pages.ContentViews.Selectors;
-using PdfCreator.Repositories.SqlRepositories;
 using PdfCreator.Resources.Texts;
 using PdfCreator.Services;
 using Syncfusion.Maui.PdfViewer;

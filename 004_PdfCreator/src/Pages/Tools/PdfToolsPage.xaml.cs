@@ -1,9 +1,8 @@
-using PdfCreator.Helpers.Constants;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Pages.Base;
 using PdfCreator.Pages.Conversions;
+using PdfCreator.Pages.PdfSplitting;
 using PdfCreator.Resources.Texts;
-using static PdfCreator.Helpers.Constants.UIConstants;
 
 namespace PdfCreator.Pages.Tools;
 

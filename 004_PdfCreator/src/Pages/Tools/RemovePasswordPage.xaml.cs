@@ -1,5 +1,4 @@
 using PdfCreator.Helpers;
-using PdfCreator.Helpers.Conversions;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Helpers.Pdfs;

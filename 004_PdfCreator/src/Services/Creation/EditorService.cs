@@ -91,7 +91,7 @@ namespace PdfCreator.Services.Creation
 
                 // The view is removed from the page and the buttons refreshed before Delete runs,
                 // and CurrentView is still read afterwards, so RemoveView must not clear it.
-                page.RemoveView(page.CurrentView);
+                page.RemoveView((View)page.CurrentView);
                 page.SetPageButtons();
                 await page.CurrentView.Delete();
             }

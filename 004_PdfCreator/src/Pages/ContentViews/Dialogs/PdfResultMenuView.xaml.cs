@@ -1,12 +1,9 @@
 using PdfCreator.Helpers.Extensions;
 using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Models;
-using PdfCreator.Models.Files.Interfaces;
-using PdfCreator.Models.SystemObjects;
 using PdfCreator.Pages.Base;
 using PdfCreator.Resources.Texts;
 using PdfCreator.Services;
-using PdfCreator.Services.DataBase.Folders;
 using ViewExtensions = PdfCreator.Helpers.Extensions.ViewExtensions;
 
 namespace PdfCreator.Pages.ContentViews.Dialogs;

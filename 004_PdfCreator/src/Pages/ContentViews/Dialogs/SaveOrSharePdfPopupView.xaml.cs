@@ -1,4 +1,3 @@
-using PdfCreator.Pages.ContentViews.Components;
 
 namespace PdfCreator.Pages.ContentViews.Dialogs;
 

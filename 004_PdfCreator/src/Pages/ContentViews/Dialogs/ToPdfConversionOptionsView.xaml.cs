@@ -3,7 +3,6 @@ using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Helpers.Pdfs;
 using PdfCreator.Models.Conversions;
-using PdfCreator.Validators;
 
 namespace PdfCreator.Pages.ContentViews.Dialogs;
 

@@ -190,14 +190,14 @@ public partial class UserRewardDialog : ContentView
             // upgrade stack.
             case RewardType.CreatePdf:
             {
-                titleLabel.Text = Resources.Texts.DialogTexts.Reward_CreateNewPDF_Title;
-                descriptionLabel.Text = Resources.Texts.DialogTexts.Reward_CreateNewPDF_Description;
+                titleLabel.Text = PdfCreator.Resources.Texts.DialogTexts.Reward_CreateNewPDF_Title;
+                descriptionLabel.Text = PdfCreator.Resources.Texts.DialogTexts.Reward_CreateNewPDF_Description;
                 confirmButton.IsVisible = true;
                 closeButton.IsVisible = true;
                 subscribeButton.IsVisible = true;
-                subscribeButton.Text = Resources.Texts.DialogTexts.Subscribe;
-                confirmButton.Text = Resources.Texts.DialogTexts.Reward_CreateNewPDF_Confirm;
-                closeButton.Text = Resources.Texts.DialogTexts.RewardView_Button_Back;
+                subscribeButton.Text = PdfCreator.Resources.Texts.DialogTexts.Subscribe;
+                confirmButton.Text = PdfCreator.Resources.Texts.DialogTexts.Reward_CreateNewPDF_Confirm;
+                closeButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_Button_Back;
 
                 upgradeStack.IsVisible = false;
                 showingText.IsVisible = true;
@@ -216,15 +216,15 @@ public partial class UserRewardDialog : ContentView
             case RewardType.CreateView:
             case RewardType.CloneView:
             {
-                titleLabel.Text = Resources.Texts.DialogTexts.RewardView_UnlockView_Title;
-                descriptionLabel.Text = Resources.Texts.DialogTexts.RewardView_UnlockView_Description;
+                titleLabel.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_UnlockView_Title;
+                descriptionLabel.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_UnlockView_Description;
                 upgradeStack.IsVisible = true;
                 confirmButton.IsVisible = true;
                 closeButton.IsVisible = true;
                 subscribeButton.IsVisible = true;
-                subscribeButton.Text = Resources.Texts.DialogTexts.Subscribe;
-                confirmButton.Text = Resources.Texts.DialogTexts.RewardView_UnlockView_Confirm;
-                closeButton.Text = Resources.Texts.DialogTexts.RewardView_Button_Back;
+                subscribeButton.Text = PdfCreator.Resources.Texts.DialogTexts.Subscribe;
+                confirmButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_UnlockView_Confirm;
+                closeButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_Button_Back;
 
                 showingText.IsVisible = false;
                 showingIcon.IsVisible = false;
@@ -237,14 +237,14 @@ public partial class UserRewardDialog : ContentView
             // cloning.
             case RewardType.ClonePage:
             {
-                titleLabel.Text = Resources.Texts.DialogTexts.RewardView_ClonePage_Title;
-                descriptionLabel.Text = Resources.Texts.DialogTexts.RewardView_ClonePage_Description;
+                titleLabel.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_ClonePage_Title;
+                descriptionLabel.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_ClonePage_Description;
                 confirmButton.IsVisible = true;
                 closeButton.IsVisible = true;
                 subscribeButton.IsVisible = true;
-                subscribeButton.Text = Resources.Texts.DialogTexts.Subscribe;
-                confirmButton.Text = Resources.Texts.DialogTexts.RewardView_ClonePage_Confirm;
-                closeButton.Text = Resources.Texts.DialogTexts.RewardView_Button_Back;
+                subscribeButton.Text = PdfCreator.Resources.Texts.DialogTexts.Subscribe;
+                confirmButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_ClonePage_Confirm;
+                closeButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_Button_Back;
 
                 showingText.Text = "+1";
                 showingIcon.Text = "\uF016";
@@ -256,8 +256,8 @@ public partial class UserRewardDialog : ContentView
             // and no ad is offered.
             case RewardType.LimitPagesReached:
             {
-                titleLabel.Text = Resources.Texts.DialogTexts.ProjectLimitReached_Title;
-                descriptionLabel.Text = Resources.Texts.DialogTexts.ProjectLimitReached_Description;
+                titleLabel.Text = PdfCreator.Resources.Texts.DialogTexts.ProjectLimitReached_Title;
+                descriptionLabel.Text = PdfCreator.Resources.Texts.DialogTexts.ProjectLimitReached_Description;
 
                 closeButton.IsVisible = true;
                 subscribeButton.IsVisible = true;
@@ -265,14 +265,14 @@ public partial class UserRewardDialog : ContentView
                 upgradeStack.IsVisible = true;
                 showingStack.IsVisible = false;
 
-                subscribeButton.Text = Resources.Texts.DialogTexts.Subscribe;
-                closeButton.Text = Resources.Texts.DialogTexts.RewardView_Button_Back;
+                subscribeButton.Text = PdfCreator.Resources.Texts.DialogTexts.Subscribe;
+                closeButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_Button_Back;
             }
                 break;
             case RewardType.ImageView:
             {
-                titleLabel.Text = Resources.Texts.DialogTexts.WebImagePremium_Title;
-                descriptionLabel.Text = Resources.Texts.DialogTexts.WebImagePremium_Description;
+                titleLabel.Text = PdfCreator.Resources.Texts.DialogTexts.WebImagePremium_Title;
+                descriptionLabel.Text = PdfCreator.Resources.Texts.DialogTexts.WebImagePremium_Description;
 
                 closeButton.IsVisible = true;
                 subscribeButton.IsVisible = true;
@@ -280,8 +280,8 @@ public partial class UserRewardDialog : ContentView
                 showingStack.IsVisible = false;
                 upgradeStack.IsVisible = true;
 
-                subscribeButton.Text = Resources.Texts.DialogTexts.Subscribe;
-                closeButton.Text = Resources.Texts.DialogTexts.RewardView_Button_Back;
+                subscribeButton.Text = PdfCreator.Resources.Texts.DialogTexts.Subscribe;
+                closeButton.Text = PdfCreator.Resources.Texts.DialogTexts.RewardView_Button_Back;
             }
                 break;
         }  
@@ -358,14 +358,14 @@ public partial class UserRewardDialog : ContentView
                 // Starts the ad request before closing, and the page shows a loading state until
                 // one of the ad events arrives.
                 AdMobHelper.LoadReward();
-                layoutPage?.StartLoading(Resources.Texts.DialogTexts.LoadingVideo);
+                layoutPage?.StartLoading(PdfCreator.Resources.Texts.DialogTexts.LoadingVideo);
                 Close();
             }
                 break;
             case RewardPage.CreationPage:
             {
                 AdMobHelper.LoadReward();
-                creationPage?.StartLoading(Resources.Texts.DialogTexts.LoadingVideo);
+                creationPage?.StartLoading(PdfCreator.Resources.Texts.DialogTexts.LoadingVideo);
                 Close();
             }
                 break;

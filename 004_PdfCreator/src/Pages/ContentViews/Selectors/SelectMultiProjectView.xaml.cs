@@ -6,7 +6,6 @@ using PdfCreator.Models;
 using PdfCreator.Models.ModelViews;
 using PdfCreator.Pages.Base;
 using PdfCreator.Pages.CustomViews;
-using PdfCreator.Pages.ViewModels;
 using PdfCreator.Services;
 
 namespace PdfCreator.Pages.ContentViews.Selectors;

@@ -5,9 +5,7 @@ using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Models;
 using PdfCreator.Models.ModelViews;
 using PdfCreator.Pages.Base;
-using PdfCreator.Pages.ContentViews.Previews;
 using PdfCreator.Pages.CustomViews;
-using PdfCreator.Models.Enum;
 using PdfCreator.Services;
 namespace PdfCreator.Pages.ContentViews.Selectors;
 

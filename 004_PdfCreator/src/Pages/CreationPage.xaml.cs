@@ -337,7 +337,7 @@ public partial class CreationPage : BasePage, ISizePage, IColorPage
 		}
 	}
 
-	public void ShowRewardedDialog(RewardType rewardType, CustomViewType viewType)
+	public void ShowRewardedDialog(RewardType rewardType, CustomViewType viewType = CustomViewType.None)
 	{
 		// One reward dialog is created lazily and reused for every later request.
 		if (userRewardDialog == null)

@@ -1,7 +1,6 @@
 using PdfCreator.Helpers;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Extensions;
-using PdfCreator.Helpers.Settings;
 using PdfCreator.Resources.Texts;
 using PdfCreator.Models.UI;
 using CommunityToolkit.Maui.Converters;
