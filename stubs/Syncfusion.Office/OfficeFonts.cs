@@ -9,7 +9,7 @@ namespace Syncfusion.Office
     {
         private static readonly Dictionary<string, PdfFont> Fonts = new();
 
-        /// <summary>The face of that family (or the nearest the system has); bold or italic is simulated when no such face exists.</summary>
+        /// <summary>The face of that family (else of the default family) in that style; bold or italic is simulated when no such face exists.</summary>
         internal static PdfFont Get(string family, float size, bool bold, bool italic, bool underline)
         {
             string key = $"{family}|{size}|{bold}|{italic}|{underline}";
@@ -17,15 +17,23 @@ namespace Syncfusion.Office
             {
                 if (Fonts.TryGetValue(key, out var font))
                     return font;
-                using var face = SKTypeface.FromFamilyName(string.IsNullOrEmpty(family) ? "sans-serif" : family,
-                    bold ? SKFontStyleWeight.Bold : SKFontStyleWeight.Normal, SKFontStyleWidth.Normal,
-                    italic ? SKFontStyleSlant.Italic : SKFontStyleSlant.Upright) ?? SKTypeface.Default;
-                var style = underline ? PdfFontStyle.Underline : PdfFontStyle.Regular;
-                if (bold && face.FontWeight < 600) style |= PdfFontStyle.Bold;
-                if (italic && face.FontSlant == SKFontStyleSlant.Upright) style |= PdfFontStyle.Italic;
-                using var asset = face.OpenStream();
-                using var data = SKData.Create(asset);
-                font = new PdfTrueTypeFont(new MemoryStream(data.ToArray()), size, style);
+                // A family the system lacks, or a face PDFsharp can't embed (only TrueType outlines, no CFF or collection), gives way to the default family.
+                var wanted = new SKFontStyle(bold ? SKFontStyleWeight.Bold : SKFontStyleWeight.Normal, SKFontStyleWidth.Normal, italic ? SKFontStyleSlant.Italic : SKFontStyleSlant.Upright);
+                foreach (var (name, style) in new[] { (family ?? string.Empty, wanted), (SKTypeface.Default.FamilyName, wanted), (SKTypeface.Default.FamilyName, SKFontStyle.Normal) })
+                {
+                    using var face = font == null ? SKFontManager.Default.MatchFamily(name, style) : null;
+                    if (face == null)
+                        continue;
+                    using var asset = face.OpenStream();
+                    using var data = SKData.Create(asset);
+                    var bytes = data.ToArray();
+                    if (bytes.Length < 4 || BitConverter.ToUInt32(bytes, 0) is not (0x00000100 or 0x65757274))
+                        continue;
+                    var pdfStyle = underline ? PdfFontStyle.Underline : PdfFontStyle.Regular;
+                    if (bold && face.FontWeight < 600) pdfStyle |= PdfFontStyle.Bold;
+                    if (italic && face.FontSlant == SKFontStyleSlant.Upright) pdfStyle |= PdfFontStyle.Italic;
+                    font = new PdfTrueTypeFont(new MemoryStream(bytes), size, pdfStyle);
+                }
                 Fonts[key] = font;
                 return font;
             }

@@ -88,10 +88,11 @@ namespace Syncfusion.Drawing.SkiaSharpHelper
         public FontExtension(Stream stream, string familyName, float size, FontStyle style, GraphicsUnit unit)
         {
             bool bold = style.HasFlag(FontStyle.Bold), italic = style.HasFlag(FontStyle.Italic);
+            var wanted = new SKFontStyle(bold ? SKFontStyleWeight.Bold : SKFontStyleWeight.Normal, SKFontStyleWidth.Normal, italic ? SKFontStyleSlant.Italic : SKFontStyleSlant.Upright);
+            // A family the system lacks gives way to the default family, in the style asked for.
             Typeface = (stream != null ? SKTypeface.FromStream(stream) : null)
-                ?? SKTypeface.FromFamilyName(string.IsNullOrEmpty(familyName) ? "sans-serif" : familyName,
-                    bold ? SKFontStyleWeight.Bold : SKFontStyleWeight.Normal, SKFontStyleWidth.Normal,
-                    italic ? SKFontStyleSlant.Italic : SKFontStyleSlant.Upright)
+                ?? SKFontManager.Default.MatchFamily(familyName ?? string.Empty, wanted)
+                ?? SKFontManager.Default.MatchFamily(SKTypeface.Default.FamilyName, wanted)
                 ?? SKTypeface.Default;
             Font = new SKFont(Typeface, size)
             {

@@ -184,7 +184,7 @@ public static class FileService
             }
             else
             {
-                photo = await FilePicker.PickAsync(new PickOptions { FileTypes = FilePickerFileType.Images, PickerTitle = "Pick a image" });
+                photo = await FilePicker.PickAsync(new PickOptions { FileTypes = GetPickOptions(FileType.Image).FileTypes, PickerTitle = "Pick a image" });
             }
 
             if (photo is null)
@@ -425,9 +425,9 @@ public static class FileService
                     }
                 }}),
 
-            FileType.Image => FilePickerFileType.Images,
+            FileType.Image => new(new Dictionary<DevicePlatform, IEnumerable<string>> { { DevicePlatform.Android, new List<string> { "image/*" } } }),
 
-            FileType.Pdf => FilePickerFileType.Pdf,
+            FileType.Pdf => new(new Dictionary<DevicePlatform, IEnumerable<string>> { { DevicePlatform.Android, new List<string> { "application/pdf" } } }),
 
             FileType.All => new(new Dictionary<DevicePlatform, IEnumerable<string>>
                 {
