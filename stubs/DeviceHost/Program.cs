@@ -6,6 +6,9 @@ if (args.Length < 2)
     Console.WriteLine("usage: DeviceHost STORAGE_FOLDER DATA_FOLDER [--open FILE.pdf]");
     return 1;
 }
+// Google Fonts and Pixabay can't be reached: the app's requests go to the stand-in server on this machine.
+var web = WebServices.WebServer.Start();
+Environment.SetEnvironmentVariable("PDFCREATOR_WEB_SERVICES", web.BaseUrl);
 var phone = Phone.Start(new PhoneOptions
 {
     StorageFolder = args[0],
