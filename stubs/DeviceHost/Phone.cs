@@ -102,10 +102,26 @@ public sealed class Phone
     }
 
     // Runs what the app queued on its main thread until it has been quiet for a while.
-    public void Pump(int quietMilliseconds = 300)
+    public void Pump(int quietMilliseconds = 300) => OnMainThread(() =>
     {
         loop.Pump(TimeSpan.FromMilliseconds(quietMilliseconds), options.Output);
         AttachHandlers();
+        // The platform lays the page out on a phone-sized screen; views added while sizes change are laid out too.
+        for (var i = 0; i < 3; i++)
+        {
+            ((IView)Page).Measure(400, 800);
+            ((IView)Page).Arrange(new Rect(0, 0, 400, 800));
+            AttachHandlers();
+        }
+    });
+
+    // What the finger starts runs on the phone's main thread, whose loop its awaits come back to.
+    void OnMainThread(Action action)
+    {
+        var own = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(loop);
+        try { action(); }
+        finally { SynchronizationContext.SetSynchronizationContext(own); }
     }
 
     public string Render()
@@ -121,32 +137,38 @@ public sealed class Phone
     public void Tap(int number)
     {
         var tap = shown[number - 1].Tap ?? throw new InvalidOperationException($"{number} can't be tapped");
-        tap();
+        OnMainThread(tap);
         Pump();
     }
 
     public void Type(int number, string text)
     {
-        switch (shown[number - 1].Element)
+        OnMainThread(() =>
         {
-            case InputView input: input.Text = text; break;
-            case Slider slider: slider.Value = double.Parse(text); break;
-            default: throw new InvalidOperationException($"{number} takes no text");
-        }
+            switch (shown[number - 1].Element)
+            {
+                case InputView input: input.Text = text; break;
+                case Slider slider: slider.Value = double.Parse(text); break;
+                default: throw new InvalidOperationException($"{number} takes no text");
+            }
+        });
         Pump();
     }
 
     // Android's back button: the page may handle it, else the stack is popped, else the activity finishes.
     public void Back()
     {
-        var modal = Window.Page!.Navigation.ModalStack.LastOrDefault();
-        if (modal != null)
+        OnMainThread(() =>
         {
-            if (!modal.SendBackButtonPressed())
-                _ = Window.Page.Navigation.PopModalAsync();
-        }
-        else if (!((IWindow)Window).BackButtonClicked())
-            activity.Finish();
+            var modal = Window.Page!.Navigation.ModalStack.LastOrDefault();
+            if (modal != null)
+            {
+                if (!modal.SendBackButtonPressed())
+                    _ = Window.Page.Navigation.PopModalAsync();
+            }
+            else if (!((IWindow)Window).BackButtonClicked())
+                activity.Finish();
+        });
         Pump();
     }
 
@@ -218,11 +240,13 @@ public sealed class Phone
                 view = new Label { Text = item.ToString() };
             view.BindingContext = item;
             view.Parent = items;
-            if (items is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable
-                && !view.GetVisualTreeDescendants().OfType<View>().Any(v => v.GestureRecognizers.Count > 0))
+            if (items is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable)
             {
                 var selected = selectable.SelectedItem == item || selectable.SelectedItems.Contains(item);
                 Show($"[item{(selected ? "*" : "")}] {Texts(view)}", view, () => Select(selectable, item));
+                // What can be tapped inside the item (e.g. a remove mark, an options button) is shown after it.
+                if (view.GetVisualTreeDescendants().OfType<View>().Any(v => v is IButton || v.GestureRecognizers.Count > 0))
+                    Walk(view);
             }
             else
                 Walk(view);
@@ -266,8 +290,8 @@ public sealed class Phone
     {
         if (Window.Handler == null)
             Attach(Window, new HeadlessElementHandler());
-        foreach (var element in ((IVisualTreeElement)Window).GetVisualTreeDescendants().Append(Page))
-            if (element is (Microsoft.Maui.Controls.Page or ScrollView or WebView) and VisualElement { Handler: null })
+        foreach (var element in ((IVisualTreeElement)Window).GetVisualTreeDescendants().Concat(((IVisualTreeElement)Page).GetVisualTreeDescendants()))
+            if (element is (Microsoft.Maui.Controls.Page or View) and VisualElement { Handler: null })
                 Attach((IElement)element, new HeadlessViewHandler());
     }
 
@@ -298,7 +322,7 @@ public sealed class Phone
     // The app's services, plus the answers MAUI asks the platform for when a page shows an alert or an action sheet.
     sealed class Services(IServiceProvider services, Phone phone) : IKeyedServiceProvider
     {
-        public object? GetService(Type serviceType) => services.GetService(serviceType);
+        public object? GetService(Type serviceType) => serviceType == typeof(IFontManager) ? new AndroidFonts() : services.GetService(serviceType);
         public object? GetKeyedService(Type serviceType, object? serviceKey) => serviceKey switch
         {
             "Microsoft.Maui.Controls.DisplayAlert" => (Func<Page, AlertArguments, Task<bool>>)phone.Alert,
@@ -307,6 +331,12 @@ public sealed class Phone
         };
         public object GetRequiredKeyedService(Type serviceType, object? serviceKey) =>
             GetKeyedService(serviceType, serviceKey) ?? throw new InvalidOperationException($"No service {serviceType} for {serviceKey}");
+    }
+
+    // Android's default text size (14 sp): what a text view without a size of its own reports.
+    sealed class AndroidFonts : IFontManager
+    {
+        public double DefaultFontSize => 14;
     }
 
     sealed class HeadlessElementHandler() : ElementHandler<IElement, object>(new PropertyMapper<IElement, HeadlessElementHandler>())
@@ -320,7 +350,29 @@ public sealed class Phone
         {
             ["RequestScrollTo"] = (handler, view, args) => ((IScrollView)view).ScrollFinished(),
             ["EvaluateJavaScriptAsync"] = (handler, view, args) => ((EvaluateJavaScriptAsyncRequest)args!).SetResult("null"),
+            ["Focus"] = (handler, view, args) => ((RetrievePlatformValueRequest<bool>)args!).SetResult(true),
         };
         protected override object CreatePlatformView() => new();
+
+        // Layouts measure and place their children; a text takes about half its font size per letter.
+        public override Size GetDesiredSize(double widthConstraint, double heightConstraint)
+        {
+            var view = VirtualView;
+            var size = view switch
+            {
+                ICrossPlatformLayout layout => layout.CrossPlatformMeasure(view.Width >= 0 ? view.Width : widthConstraint, view.Height >= 0 ? view.Height : heightConstraint),
+                IText { Text.Length: > 0 } text => TextSize(text.Text.Split('\n'), text is ITextStyle { Font.Size: > 0 } style ? style.Font.Size : 14),
+                _ => Size.Zero,
+            };
+            return new Size(view.Width >= 0 ? view.Width : Math.Min(size.Width, widthConstraint), view.Height >= 0 ? view.Height : Math.Min(size.Height, heightConstraint));
+        }
+
+        static Size TextSize(string[] lines, double fontSize) => new(lines.Max(l => l.Length) * fontSize * 0.55, lines.Length * fontSize * 1.3);
+
+        public override void PlatformArrange(Rect frame)
+        {
+            if (VirtualView is ICrossPlatformLayout layout)
+                layout.CrossPlatformArrange(new Rect(Point.Zero, frame.Size));
+        }
     }
 }

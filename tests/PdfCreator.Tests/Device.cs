@@ -1,5 +1,7 @@
 using System.Text.RegularExpressions;
 using DeviceHost;
+using PdfCreator.Models.ModelViews;
+using PdfCreator.Services;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,13 +21,16 @@ public static class Device
     {
         var web = WebServices.WebServer.Start();
         Environment.SetEnvironmentVariable("PDFCREATOR_WEB_SERVICES", web.BaseUrl);
-        return Phone.Start(new PhoneOptions
+        var own = SynchronizationContext.Current;
+        var started = Phone.Start(new PhoneOptions
         {
             StorageFolder = Storage,
             DataFolder = Data,
             Ask = question => { Asked.Add(question); return Answers.TryDequeue(out var a) ? a : null; },
             Output = Output,
         });
+        SynchronizationContext.SetSynchronizationContext(own);
+        return started;
     });
 
     public static Phone Phone => phone.Value;
@@ -43,11 +48,20 @@ public static class Device
     public static void Tap(string text) => Phone.Tap(Find(text));
     public static void Type(string text, string value) => Phone.Type(Find(text), value);
 
-    // Back to the home page, as a user pressing back would.
+    static bool AtHome => Page is Pages.HomePage && Page.Navigation.ModalStack.Count == 0;
+
+    // Back to the home page, as a user pressing back would; a page that keeps the user (an unsaved edit) is left
+    // as Android leaves it when the user goes home.
     public static void Home()
     {
-        for (var i = 0; i < 10 && !(Page is Pages.HomePage && Page.Navigation.ModalStack.Count == 0); i++)
+        for (var i = 0; i < 10 && !AtHome; i++)
             Phone.Back();
+        if (AtHome) return;
+        var navigation = Shell.Current.Navigation;
+        while (navigation.ModalStack.Count > 0)
+            _ = navigation.PopModalAsync(false);
+        _ = navigation.PopToRootAsync(false);
+        Phone.Pump();
     }
 
     public static string File(string name, byte[] content)
@@ -56,4 +70,41 @@ public static class Device
         System.IO.File.WriteAllBytes(path, content);
         return path;
     }
+}
+
+// Tests that make projects: the free plan allows five, so after each test the projects it made go, back at home.
+public abstract class AppTest : IDisposable
+{
+    readonly HashSet<string> before;
+
+    protected AppTest() => before = Projects().Select(d => d.DocumentId).ToHashSet();
+
+    static List<DocumentModel> Projects()
+    {
+        _ = Device.Phone;
+        return Task.Run(() => SqliteService.GetListAsync<DocumentModel>()).Result;
+    }
+
+    public void Dispose()
+    {
+        Device.Home();
+        foreach (var project in Projects().Where(d => !before.Contains(d.DocumentId)))
+            Task.Run(project.Delete).Wait();
+    }
+}
+
+// A test runs as the app's code does, on the phone's main thread: the app's awaits come back to its loop, which runs
+// while the phone is pumped. xunit's own awaits between tests must not wait on that loop.
+public sealed class MainThreadAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+{
+    [ThreadStatic] static SynchronizationContext? own;
+
+    public override void Before(System.Reflection.MethodInfo methodUnderTest)
+    {
+        own = SynchronizationContext.Current;
+        _ = Device.Phone;
+        SynchronizationContext.SetSynchronizationContext((SynchronizationContext)Dispatcher.GetForCurrentThread()!);
+    }
+
+    public override void After(System.Reflection.MethodInfo methodUnderTest) => SynchronizationContext.SetSynchronizationContext(own);
 }

@@ -2,6 +2,7 @@ using Xunit;
 
 namespace PdfCreator.Tests;
 
+[MainThread]
 public class StartTests
 {
     [Fact]

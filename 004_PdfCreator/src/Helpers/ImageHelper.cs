@@ -81,8 +81,9 @@ public static class ImageHelper
     }
 
     /// <summary>
-    /// Saves the edited image, shrunk to fit the original image's size, as a new PNG or JPEG file
-    /// (as the original was); null when it can't be read.
+    /// Saves the edited image, shrunk so no side is longer than the original's longer side (a
+    /// quarter turn keeps its size), as a new PNG or JPEG file (as the original was); null when it
+    /// can't be read.
     /// </summary>
     public static FileModel Resize(string originalPath, Stream editedImage, Size originalSize, FileDirectory directory)
     {
@@ -93,7 +94,7 @@ public static class ImageHelper
         var isPng = Path.GetExtension(originalPath).Equals(".png", StringComparison.OrdinalIgnoreCase);
         var file = FilePathService.CreateUniqueFile(directory, isPng ? FileExtension.Png : FileExtension.Jpg);
 
-        var scale = Math.Min(1, (float)Math.Min(originalSize.Width / codec.Info.Width, originalSize.Height / codec.Info.Height));
+        var scale = Math.Min(1, (float)(Math.Max(originalSize.Width, originalSize.Height) / Math.Max(codec.Info.Width, codec.Info.Height)));
         using var bitmap = Draw(codec, scale);
         Save(bitmap, file.FilePath, isPng ? SKEncodedImageFormat.Png : SKEncodedImageFormat.Jpeg, 100);
 

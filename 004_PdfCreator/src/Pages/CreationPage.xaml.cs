@@ -59,7 +59,7 @@ public partial class CreationPage : BasePage, ISizePage, IColorPage
 			DocumentHeight = pdfLayout.Size.Height,
 			DocumentWidth = pdfLayout.Size.Width,
 			HasSetDimensions = true,
-			IsLandscape = pdfLayout.IsLandscape,
+			IsLandscape = PdfHelper.IsLandscape,
 			TotalPages = 1,
 		};
 		DocumentModel.Create();

@@ -352,9 +352,9 @@ public partial class PdfEditPage : BasePage
             this.StartLoading(string.Empty);
             this.cancellationToken = new CancellationTokenSource();
 
-            // FileMode.Open requires the file to already exist at FilePath. If it is missing, the
+            // FileMode.Truncate requires the file to already exist at FilePath. If it is missing, the
             // general catch shows the error.
-            using (var fileStream = new FileStream(this.fileModel.FilePath, FileMode.Open, FileAccess.Write))
+            using (var fileStream = new FileStream(this.fileModel.FilePath, FileMode.Truncate, FileAccess.Write))
             {
                 await this.pdfViewer.SaveDocumentAsync(fileStream, this.cancellationToken.Token);
 

@@ -45,8 +45,8 @@ namespace PdfCreator.Helpers.Pdfs
         /// this exact pairing, so swapping one side alone changes what the user gets.
         /// </summary>
         public static readonly List<KeyValuePair<string, PdfPageOrientation>> Image_PageOrientation = [
-            new(DialogTexts.Conversion_Orientation_Horizontal, PdfPageOrientation.Portrait),
-            new(DialogTexts.Conversion_Orientation_Vertical,   PdfPageOrientation.Landscape)
+            new(DialogTexts.Conversion_Orientation_Vertical,   PdfPageOrientation.Portrait),
+            new(DialogTexts.Conversion_Orientation_Horizontal, PdfPageOrientation.Landscape)
         ];
         public static readonly List<KeyValuePair<string, ImagePosition>> Image_Positions = [
             new(DialogTexts.Position_Automatic, ImagePosition.Automatic),

@@ -1,6 +1,7 @@
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Models;
 using PdfCreator.Models.Conversions;
+using PdfCreator.Resources.Texts;
 using PdfCreator.Services;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Parsing;
@@ -50,6 +51,9 @@ public static class PdfCompressionHelper
             {
             }
         }
+        // No result page for files that were not written, e.g. only protected PDFs picked.
+        if (resultFiles.Count == 0)
+            throw new InvalidOperationException(ConversionsTexts.GenericError);
         // With a single input, the result uses the last name and path set. If that file failed
         // before CreateSameName, these are empty strings.
         var result = files.Count > 1 ? new ConversionResult(resultFiles) : new ConversionResult(new FileModel(compressedPdfName, compressedPdfPath));

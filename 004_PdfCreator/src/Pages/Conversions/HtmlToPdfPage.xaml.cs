@@ -133,6 +133,7 @@ public partial class HtmlToPdfPage : Base.BasePage, IConversionPage
         if (cancellationToken.IsCancellationRequested) { return; }
 
         var result = await ServicesHelpers.Current.GetService<IPdfService>().ToPdfAsync(webView, "pdfconverted", options.HTMLConversionOptions.PageSize, options.HTMLConversionOptions.PageMargin);
+        if (result.IsError) { throw new Exception(result.Result); }
 
         var fileModel = Services.FilePathService.CreateSameName("HTMLtoPDF.pdf", Helpers.Enums.EditType.Converted, Helpers.Enums.FileExtension.Pdf);
 

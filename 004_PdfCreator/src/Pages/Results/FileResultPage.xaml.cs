@@ -255,6 +255,7 @@ public partial class FileResultPage : BasePage, IUpdatablePage
             // match it.
             fileResult.FilePath = oldPath;
             fileResult.FileName = oldFileName;
+            nameLabel.Text = nameEntry.Text = oldFileName;
             ShowMessage(ex.Message);
         }
     }
