@@ -37,9 +37,17 @@ public static class Device
     public static Page Page => Phone.Page;
     public static string Screen => Phone.Render();
 
+    // The app's work may outlast the phone's quiet spell on a busy machine: the phone runs until the text shows.
+    public static void WaitFor(string text)
+    {
+        for (var i = 0; i < 100 && !Screen.Contains(text); i++)
+            Phone.Pump(100);
+    }
+
     // The number the screen shows before the first line holding the text.
     static int Find(string text)
     {
+        WaitFor(text);
         var line = Screen.Split('\n').FirstOrDefault(l => l.Contains(text))
             ?? throw new Xunit.Sdk.XunitException($"'{text}' is not on the screen:\n{Screen}");
         return int.Parse(Regex.Match(line, @"^\s*(\d+)").Groups[1].Value);

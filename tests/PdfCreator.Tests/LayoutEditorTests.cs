@@ -300,6 +300,7 @@ public class LayoutEditorTests : AppTest
     {
         Device.Home();
         Device.Tap("Create PDF");
+        Device.WaitFor("Standard (A4)");
         TapArea("Standard (A4)");
         if (Device.Screen.Contains("Watch video"))
             Device.Tap("Watch video");
