@@ -41,13 +41,8 @@ public class ConversionTests : AppTest
 
     static void Until(Func<bool> done, string what)
     {
-        var clock = Stopwatch.StartNew();
-        while (!done())
-        {
-            if (clock.Elapsed > TimeSpan.FromSeconds(60))
-                throw new Xunit.Sdk.XunitException($"no {what}:\n{Device.Screen}\n{Device.Output}");
-            Device.Phone.Pump(50);
-        }
+        if (!Device.Until(done, 60))
+            throw new Xunit.Sdk.XunitException($"no {what}:\n{Device.Screen}\n{Device.Output}");
     }
 
     static T Await<T>() where T : Page

@@ -37,12 +37,21 @@ public static class Device
     public static Page Page => Phone.Page;
     public static string Screen => Phone.Render();
 
-    // The app's work may outlast the phone's quiet spell on a busy machine: the phone runs until the text shows.
-    public static void WaitFor(string text)
+    // The app's work (database, files, printing) may outlast the phone's quiet spell on a busy machine: the phone
+    // runs until it is done, or the time is up; says whether it was done.
+    public static bool Until(Func<bool> done, int seconds = 30)
     {
-        for (var i = 0; i < 100 && !Screen.Contains(text); i++)
+        var end = DateTime.UtcNow.AddSeconds(seconds);
+        while (!done() && DateTime.UtcNow < end)
             Phone.Pump(100);
+        return done();
     }
+
+    public static void WaitFor(string text) => Until(() => Screen.Contains(text));
+
+    // What the phone has printed (toasts, shares, prints) since a mark.
+    public static int Mark => Output.GetStringBuilder().Length;
+    public static string Since(int mark) => Output.ToString()[mark..];
 
     // The number the screen shows before the first line holding the text.
     static int Find(string text)

@@ -41,10 +41,6 @@ public class HomeAndProjectsTests : AppTest
         return task.Result;
     }
 
-    static int Mark => Device.Output.GetStringBuilder().Length;
-
-    static string Output(int from) => Device.Output.ToString()[from..];
-
     static DocumentModel? Stored(string id) => Wait(SqliteService.GetFirstOrDefaultAsync<DocumentModel>(x => x.DocumentId == id));
 
     // Projects as the app stores them, newest last; they stay out of other tests' way by being removed after use.
@@ -150,13 +146,13 @@ public class HomeAndProjectsTests : AppTest
         try
         {
             ShowHome();
-            var from = Mark;
+            var from = Device.Mark;
             Device.Tap("Create PDF");
             Assert.Contains("Project limit reached", Device.Screen);
             Assert.IsType<HomePage>(Device.Page);
 
             Device.Tap("[button] Subscribe");
-            Assert.Contains("[toast] Subscription not available.", Output(from));
+            Assert.Contains("[toast] Subscription not available.", Device.Since(from));
             Assert.DoesNotContain("Project limit reached", Device.Screen);
             Assert.Equal(5, Wait(SqliteService.GetListAsync<DocumentModel>(x => x.DocumentName.StartsWith("Limit-"))).Count);
         }
@@ -171,18 +167,18 @@ public class HomeAndProjectsTests : AppTest
     public void TheOptionsMenuSubscribesRatesShowsThePrivacyFormAndTheGuide()
     {
         using var main = Start();
-        var from = Mark;
+        var from = Device.Mark;
         Device.Tap("[toolbar]");
         Device.Tap("Subscribe");
-        Assert.Contains("[toast] Subscription not available.", Output(from));
+        Assert.Contains("[toast] Subscription not available.", Device.Since(from));
         Assert.DoesNotContain("Rate us", Device.Screen);
 
         Device.Tap("[toolbar]");
         Device.Tap("Rate us");
         Device.Tap("[toolbar]");
         Device.Tap("GDPR");
-        Assert.Contains("App rating: in-app review requested", Output(from));
-        Assert.Contains("Ads: privacy options form", Output(from));
+        Assert.Contains("App rating: in-app review requested", Device.Since(from));
+        Assert.Contains("Ads: privacy options form", Device.Since(from));
 
         Device.Tap("[toolbar]");
         Device.Tap("Guide");
@@ -237,9 +233,9 @@ public class HomeAndProjectsTests : AppTest
         Device.Tap("[button] Custom");
         Device.Type("Width (mm)", width);
         Device.Type("Height (mm)", height);
-        var from = Mark;
+        var from = Device.Mark;
         Device.Tap("Create custom");
-        Assert.Contains($"[toast] {message}", Output(from));
+        Assert.Contains($"[toast] {message}", Device.Since(from));
         Assert.IsType<PdfLayoutPage>(Device.Page);
         Assert.DoesNotContain("Watch video", Device.Screen);
         Assert.Equal(before, Wait(SqliteService.GetListAsync<DocumentModel>()).Count);
@@ -280,9 +276,9 @@ public class HomeAndProjectsTests : AppTest
             Assert.Equal($"{name} renamed.pdf", Stored(document.DocumentId)!.DocumentName);
             Assert.Contains($"[item] {name} renamed.pdf", Device.Screen);
 
-            var from = Mark;
+            var from = Device.Mark;
             Device.Tap("Share");
-            var shared = Regex.Match(Output(from), @"\[share\] (.+\.pdf)").Groups[1].Value;
+            var shared = Regex.Match(Device.Since(from), @"\[share\] (.+\.pdf)").Groups[1].Value;
             using (var pdf = PigDocument.Open(shared))
                 Assert.Equal((1, 297d, 420d), (pdf.NumberOfPages, pdf.GetPage(1).Width, pdf.GetPage(1).Height));
 
@@ -318,9 +314,9 @@ public class HomeAndProjectsTests : AppTest
             TapAfter("Taken-1.pdf", "[button]");
             Device.Tap("Rename");
             Device.Type("Rename PDF", "Taken-2");
-            var from = Mark;
+            var from = Device.Mark;
             Device.Tap("[button] OK");
-            Assert.Contains("[toast] This name is already in use.", Output(from));
+            Assert.Contains("[toast] This name is already in use.", Device.Since(from));
             Assert.Equal("Taken-1.pdf", Stored(projects[0].DocumentId)!.DocumentName);
 
             Device.Answers.Enqueue("2");

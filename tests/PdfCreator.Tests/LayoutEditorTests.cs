@@ -222,10 +222,10 @@ public class LayoutEditorTests : AppTest
 
             var download = Path.Combine(Device.Storage, "Download", "Quarterly report.pdf");
             Upper(page, 3);
-            Until(() => File.Exists(download));
+            Device.Until(() => File.Exists(download));
             Assert.True(File.Exists(download));
             Upper(page, 1);
-            Until(() => Device.Page is PdfViewPage);
+            Device.Until(() => Device.Page is PdfViewPage);
             Assert.IsType<PdfViewPage>(Device.Page);
             Device.Phone.Back();
             Assert.Same(page, Device.Page);
@@ -292,7 +292,7 @@ public class LayoutEditorTests : AppTest
         {
             Device.Home();
             var deleted = page.DocumentModel.Delete();
-            Until(() => deleted.IsCompleted);
+            Device.Until(() => deleted.IsCompleted);
         }
     }
 
@@ -363,7 +363,7 @@ public class LayoutEditorTests : AppTest
     static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : new()
     {
         var rows = SqliteService.GetListAsync(where);
-        Until(() => rows.IsCompleted);
+        Device.Until(() => rows.IsCompleted);
         return rows.Result;
     }
 
@@ -379,16 +379,10 @@ public class LayoutEditorTests : AppTest
     {
         var before = Device.Output.ToString().Length;
         Upper(page, 2);
-        Until(() => Device.Output.ToString()[before..].Contains('['));
+        Device.Until(() => Device.Output.ToString()[before..].Contains('['));
         var shared = Regex.Match(Device.Output.ToString()[before..], @"\[share\] (.*\.pdf)");
         Assert.True(shared.Success, Device.Output.ToString()[before..]);
         return shared.Groups[1].Value.Trim();
-    }
-
-    static void Until(Func<bool> done)
-    {
-        for (var i = 0; i < 100 && !done(); i++)
-            Device.Phone.Pump(100);
     }
 
     static byte[] Png(int width, int height)

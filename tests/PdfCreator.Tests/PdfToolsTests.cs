@@ -47,18 +47,11 @@ public class PdfToolsTests : AppTest
 
     static string Cached(string name) => Path.Combine(FileSystem.CacheDirectory, name);
 
-    // The device's file list fills in the background.
-    static void WaitFor(string text)
-    {
-        for (var i = 0; i < 50 && !Device.Screen.Contains(text); i++)
-            Device.Phone.Pump();
-    }
-
     static void Pick(params string[] names)
     {
         foreach (var name in names)
         {
-            WaitFor(name);
+            Device.WaitFor(name);
             Device.Tap(name);
         }
     }
@@ -71,8 +64,6 @@ public class PdfToolsTests : AppTest
             Device.Phone.Pump();
     }
 
-    // Toasts shown since the given point of the output.
-    static string Toasts(int from) => Device.Output.ToString()[from..];
 
     static void Open(string tool)
     {
@@ -108,7 +99,7 @@ public class PdfToolsTests : AppTest
         var output = Device.Output.ToString().Length;
         Device.Tap("[button] Merge PDF");
 
-        Assert.Contains("Select at least two", Toasts(output), StringComparison.OrdinalIgnoreCase);
+        Assert.Contains("Select at least two", Device.Since(output), StringComparison.OrdinalIgnoreCase);
         Assert.Equal("Merge PDF", Device.Page.Title);
         Device.Home();
     }
@@ -150,7 +141,7 @@ public class PdfToolsTests : AppTest
         var output = Device.Output.ToString().Length;
         Device.Tap("Select PDF");
         Pick("tools-split-one.pdf");
-        Assert.Contains("The document has one page", Toasts(output));
+        Assert.Contains("The document has one page", Device.Since(output));
         Assert.DoesNotContain("Select split type", Device.Screen);
 
         Device.Tap("Select PDF");
@@ -162,14 +153,14 @@ public class PdfToolsTests : AppTest
             output = Device.Output.ToString().Length;
             Device.Type("[entry]", page);
             Device.Tap("〉");
-            Assert.Contains("[toast] " + error, Toasts(output));
+            Assert.Contains("[toast] " + error, Device.Since(output));
             Assert.Contains("Select split type", Device.Screen);
         }
 
         Device.Tap("Ranges");
         output = Device.Output.ToString().Length;
         Device.Tap("〉");
-        Assert.Contains("No range entered", Toasts(output));
+        Assert.Contains("No range entered", Device.Since(output));
         foreach (var (from, to, error) in new[] { ("1", "2", null), ("1", "2", "unique"), ("2", "3", "overlap"), ("3", "4", "outside the document"), ("3", "2", "ranges are invalid"), ("0", "3", "must be positive") })
         {
             output = Device.Output.ToString().Length;
@@ -177,9 +168,9 @@ public class PdfToolsTests : AppTest
             Device.Type("(To)", to);
             Device.Tap("[button] +");
             if (error == null)
-                Assert.DoesNotContain("[toast]", Toasts(output));
+                Assert.DoesNotContain("[toast]", Device.Since(output));
             else
-                Assert.Contains(error, Toasts(output), StringComparison.OrdinalIgnoreCase);
+                Assert.Contains(error, Device.Since(output), StringComparison.OrdinalIgnoreCase);
         }
         Device.Home();
     }
@@ -220,7 +211,7 @@ public class PdfToolsTests : AppTest
         var output = Device.Output.ToString().Length;
         Device.Tap("[button] Compress PDF");
         Device.Tap("Confirm");
-        Assert.Contains("Something went wrong", Toasts(output));
+        Assert.Contains("Something went wrong", Device.Since(output));
         Assert.Equal("Compress PDF", Device.Page.Title);
 
         Device.Tap("From the device");
@@ -243,11 +234,11 @@ public class PdfToolsTests : AppTest
         Pick("tools-lock.pdf");
         var output = Device.Output.ToString().Length;
         Device.Tap("[button] Add password");
-        Assert.Contains("Fill in both password fields", Toasts(output));
+        Assert.Contains("Fill in both password fields", Device.Since(output));
         Device.Type("(Write a password)", "secret");
         Device.Type("(Repeat password)", "secreT");
         Device.Tap("[button] Add password");
-        Assert.Contains("The passwords do not match", Toasts(output));
+        Assert.Contains("The passwords do not match", Device.Since(output));
         Assert.False(File.Exists(Cached("tools-lock_Locked.pdf")));
 
         Device.Type("(Repeat password)", "secret");
@@ -271,14 +262,14 @@ public class PdfToolsTests : AppTest
         var output = Device.Output.ToString().Length;
         Device.Tap("From the device");
         Pick("tools-unlock-plain.pdf");
-        Assert.Contains("not password-protected", Toasts(output));
+        Assert.Contains("not password-protected", Device.Since(output));
         Assert.Contains("[button] Remove password (disabled)", Device.Screen);
 
         Device.Tap("From the device");
         Pick("tools-unlock.pdf");
         Device.Type("(Write the password)", "wrong");
         Device.Tap("[button] Remove password");
-        Assert.Contains("The password is not correct", Toasts(output));
+        Assert.Contains("The password is not correct", Device.Since(output));
         Assert.False(File.Exists(Cached("tools-unlock_Unlocked.pdf")));
 
         Device.Type("(Write the password)", "right");

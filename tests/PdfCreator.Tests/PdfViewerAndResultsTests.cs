@@ -55,10 +55,6 @@ public class PdfViewerAndResultsTests : AppTest
 
     static string Downloaded(string name) => Path.Combine(Device.Storage, "Download", name);
 
-    static int Mark => Device.Output.GetStringBuilder().Length;
-
-    static string Output(int from) => Device.Output.ToString()[from..];
-
     static IEnumerable<T> Shown<T>(Element root) where T : VisualElement =>
         ((IVisualTreeElement)root).GetVisualTreeDescendants().OfType<T>().Where(v => v.IsVisible && AncestorsShown(v));
 
@@ -165,9 +161,9 @@ public class PdfViewerAndResultsTests : AppTest
             Assert.Equal(title, Title(page) ?? "");
             TapIn(page, "Edit PDF");
             TapIn(page, "Continue");
-            var mark = Mark;
+            var mark = Device.Mark;
             TapIcon(page, 4);
-            Assert.Contains("[toast]", Output(mark));
+            Assert.Contains("[toast]", Device.Since(mark));
             Assert.False(File.Exists(Downloaded(Path.GetFileName(uri))));
         }
         finally
@@ -183,16 +179,9 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Phone.Pump();
     }
 
-    // What the app does in the background (the device's file list, conversions, saving) ends while the phone runs.
-    static void Until(Func<bool> done)
-    {
-        for (var i = 0; i < 50 && !done(); i++)
-            Device.Phone.Pump();
-    }
-
     static void Pick(string name)
     {
-        Until(() => Device.Screen.Contains(name));
+        Device.Until(() => Device.Screen.Contains(name));
         Device.Tap(name);
     }
 
@@ -210,11 +199,11 @@ public class PdfViewerAndResultsTests : AppTest
         var page = Assert.IsType<PdfViewPage>(Device.Page);
         Assert.Equal("view-me.pdf", page.Title);
 
-        var mark = Mark;
+        var mark = Device.Mark;
         TapToolbar(0);
-        Assert.Contains("Printer: the document (2 pages) was sent to the printer.", Output(mark));
+        Assert.Contains("Printer: the document (2 pages) was sent to the printer.", Device.Since(mark));
         TapToolbar(1);
-        var shared = Output(mark).Split('\n').Single(l => l.StartsWith("[share] ")).Replace("[share] ", "");
+        var shared = Device.Since(mark).Split('\n').Single(l => l.StartsWith("[share] ")).Replace("[share] ", "");
         Assert.Equal("View one|View two", Pages(shared));
         TapToolbar(2);
         Assert.Equal("View one|View two", Pages(Downloaded("view-me.pdf")));
@@ -233,7 +222,7 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Tap("[button] Text");
         TapToolbar(0);
         Device.Tap("[button] Overwrite");
-        Until(() => Device.Page is not PdfEditPage);
+        Device.Until(() => Device.Page is not PdfEditPage);
 
         Assert.IsNotType<PdfEditPage>(Device.Page);
         Assert.Equal("Edited page", Pages(path));
@@ -270,10 +259,10 @@ public class PdfViewerAndResultsTests : AppTest
         Pick("edit-keep.pdf");
         Device.Tap("[button] Text");
         File.Delete(path);
-        var mark = Mark;
+        var mark = Device.Mark;
         TapToolbar(0);
         Device.Tap("[button] Overwrite");
-        Assert.Contains("[toast]", Output(mark));
+        Assert.Contains("[toast]", Device.Since(mark));
         Assert.IsType<PdfEditPage>(Device.Page);
         Assert.False(File.Exists(path));
         Device.Home();
@@ -316,7 +305,7 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Tap("[button] Select");
         Device.Tap("[button] Compress PDF");
         Device.Tap("Confirm");
-        Until(() => Device.Page is FileResultPage);
+        Device.Until(() => Device.Page is FileResultPage);
         return Assert.IsType<FileResultPage>(Device.Page);
     }
 
@@ -334,7 +323,7 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Tap("[button] Text");
         Device.Phone.Back();
         Device.Tap("[button] Save");
-        Until(() => Device.Page == result);
+        Device.Until(() => Device.Page == result);
         Assert.Same(result, Device.Page);
         Assert.Equal("Result page", Pages(Cached("result-one_Compressed.pdf")));
 
@@ -345,9 +334,9 @@ public class PdfViewerAndResultsTests : AppTest
         Assert.False(File.Exists(Cached("result-one_Compressed.pdf")));
         Assert.Equal("Result page", Pages(Cached("result_one_renamed.pdf")));
 
-        var mark = Mark;
+        var mark = Device.Mark;
         Device.Tap("[button] Share");
-        Assert.Contains($"[share] {Cached("result_one_renamed.pdf")}", Output(mark));
+        Assert.Contains($"[share] {Cached("result_one_renamed.pdf")}", Device.Since(mark));
         Device.Tap("[button] Home");
         Assert.IsType<HomePage>(Device.Page);
     }
@@ -373,11 +362,11 @@ public class PdfViewerAndResultsTests : AppTest
 
         // The file gone: the old name comes back with a message.
         File.Delete(Cached("result-taken.pdf"));
-        var mark = Mark;
+        var mark = Device.Mark;
         Device.Tap("[tap] result-taken.pdf");
         Device.Type("(File name)", "result-lost");
         Device.Tap("[button] OK");
-        Assert.Contains("[toast]", Output(mark));
+        Assert.Contains("[toast]", Device.Since(mark));
         Assert.Contains("[tap] result-taken.pdf", Device.Screen);
         Device.Home();
     }
@@ -395,7 +384,7 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Tap("Single pages");
         Device.Tap("〉");
         Device.Tap("[button] Split");
-        Until(() => Device.Page is FilesResultPage);
+        Device.Until(() => Device.Page is FilesResultPage);
         return Assert.IsType<FilesResultPage>(Device.Page);
     }
 
@@ -415,9 +404,9 @@ public class PdfViewerAndResultsTests : AppTest
 
         TapAfter("[item] results-many_2.pdf", "[button]", 1);
         Assert.Equal("Part two", Pages(Downloaded("results-many_2.pdf")));
-        var mark = Mark;
+        var mark = Device.Mark;
         TapAfter("[item] results-many_2.pdf", "[button]", 2);
-        Assert.Contains($"[share] {Cached("results-many_2.pdf")}", Output(mark));
+        Assert.Contains($"[share] {Cached("results-many_2.pdf")}", Device.Since(mark));
 
         Device.Tap("[item] results-many_1.pdf");
         Device.Tap("[tap] Open");
@@ -429,7 +418,7 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Tap("[button] Draw");
         Device.Phone.Back();
         Device.Tap("[button] Save");
-        Until(() => Device.Page == results);
+        Device.Until(() => Device.Page == results);
         Assert.Same(results, Device.Page);
         Assert.Equal("Part one", Pages(results.FileResults[0].FilePath));
 
