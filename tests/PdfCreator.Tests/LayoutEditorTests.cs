@@ -243,6 +243,28 @@ public class LayoutEditorTests : AppTest
     }
 
     [Fact]
+    public void ALoweredTableIsSavedReopenedAndPrinted()
+    {
+        OnNewDocument(page =>
+        {
+            Add("Table");
+            Device.Type("[entry] \"\"", "Kept");
+            TapLast("[tap] (around)");
+            Device.Tap("[button] Rows and columns");
+            // The editor ignores typing for half a second after it fills its boxes.
+            Device.Phone.Pump(600);
+            Device.Type("[entry] \"3\"", "1");
+            Assert.Equal(1, Rows<TableModel>(x => x.DocumentId == page.DocumentModel.DocumentId).Single().Rows);
+
+            // Back saves the project; reopened from home, the cut cells stay out of the printed table.
+            Device.Phone.Back();
+            Device.Tap(page.DocumentModel.DocumentName);
+            using var pdf = PdfDocument.Open(Share(Assert.IsType<CreationPage>(Device.Page)));
+            Assert.Equal("Kept", pdf.GetPage(1).Text);
+        });
+    }
+
+    [Fact]
     public void CellAndQrCodeEditsAreSavedAndPrinted()
     {
         OnNewDocument(page =>

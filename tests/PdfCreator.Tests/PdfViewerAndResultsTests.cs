@@ -461,6 +461,25 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Home();
     }
 
+    [Fact]
+    public void AResultRenamedFromItsMenuIsDownloadedAndRenamedAgainFromIt()
+    {
+        var results = Split("results-again");
+        Device.Tap("[item] results-again_1.pdf");
+        Device.Tap("[tap] Rename");
+        Device.Type("(Rename PDF)", "renamed once");
+        Device.Tap("[button] OK");
+        Device.Tap("[tap] Download");
+        Assert.Equal("Part one", Pages(Downloaded("renamed once.pdf")));
+
+        Device.Tap("[tap] Rename");
+        Device.Type("(Rename PDF)", "renamed twice");
+        Device.Tap("[button] OK");
+        Assert.Equal(["renamed twice.pdf", "results-again_2.pdf"], results.FileResults.Select(f => f.FileName));
+        Assert.Equal("Part one", Pages(Cached("renamed twice.pdf")));
+        Device.Home();
+    }
+
     // A result page as a conversion opens it.
     static void Push(Page page)
     {

@@ -510,6 +510,7 @@ namespace PdfCreator.Pages.CustomViews
                         view.IsDisable = false;
                         view.IsVisible = true;
                     }
+                    view.Update();
                 }
             }
         }

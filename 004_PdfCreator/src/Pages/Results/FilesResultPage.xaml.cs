@@ -144,6 +144,7 @@ public partial class FilesResultPage : BasePage, IUpdatablePage
             }
             FileResults.RemoveAt(index);
             FileResults.Insert(index, file);
+            currentFileModel = file;
         }
         catch (Exception ex)
         {

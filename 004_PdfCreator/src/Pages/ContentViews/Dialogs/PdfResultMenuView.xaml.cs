@@ -133,6 +133,7 @@ public partial class PdfResultMenuView : ContentView
             nameEntry.IsEnabled = true;
             // Gives the page the renamed file so it can refresh its entry.
             page.UpdateView(result);
+            file = result;
 
         }
         catch (Exception ex)
