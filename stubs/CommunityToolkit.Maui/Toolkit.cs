@@ -108,7 +108,7 @@ namespace CommunityToolkit.Maui.Core.Views
 
 namespace CommunityToolkit.Maui.Views
 {
-    /// <summary>The drawing pad; headless, its lines come from the app (loaded strokes) or from tests.</summary>
+    /// <summary>The drawing pad; headless, its lines come from the app (loaded strokes) or from the finger (DeviceHost: a stroke added as a line in LineColor and LineWidth).</summary>
     public class DrawingView : View
     {
         public static readonly BindableProperty LinesProperty = BindableProperty.Create(nameof(Lines), typeof(ObservableCollection<IDrawingLine>), typeof(DrawingView), defaultValueCreator: _ => new ObservableCollection<IDrawingLine>());

@@ -12,7 +12,7 @@ static class Essentials
     public static IFileSystem Plug(PhoneOptions options)
     {
         var files = new Folders(Path.GetFullPath(options.DataFolder));
-        var picker = new UserPicker(options);
+        var picker = new UserPicker(options, files.CacheDirectory);
         Set(typeof(Preferences), "defaultImplementation", new JsonPreferences(Path.Combine(files.AppDataDirectory, "preferences.json")));
         Set(typeof(FileSystem), "currentImplementation", files);
         Set(typeof(Connectivity), "currentImplementation", new Online());
@@ -62,12 +62,20 @@ static class Essentials
         public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged { add { } remove { } }
     }
 
-    // The user answers a picker with paths (relative ones are in the storage folder), several separated by ';'.
-    sealed class UserPicker(PhoneOptions options) : IFilePicker, IMediaPicker
+    // The user answers a picker with paths (relative ones are in the storage folder), several separated by ';'. As
+    // Android's pickers do, the app gets a copy of each file in a folder of its own in the cache.
+    sealed class UserPicker(PhoneOptions options, string cache) : IFilePicker, IMediaPicker
     {
         List<FileResult> Ask(string what) => (options.Ask($"[{what}] path (empty: cancel):") ?? "")
             .Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
-            .Select(path => new FileResult(Path.GetFullPath(path, Path.GetFullPath(options.StorageFolder)))).ToList();
+            .Select(path => Path.GetFullPath(path, Path.GetFullPath(options.StorageFolder))).Where(File.Exists)
+            .Select(path => new FileResult(Copy(path, Directory.CreateDirectory(Path.Combine(cache, Guid.NewGuid().ToString("N"))).FullName))).ToList();
+        static string Copy(string path, string folder)
+        {
+            var copy = Path.Combine(folder, Path.GetFileName(path));
+            File.Copy(path, copy);
+            return copy;
+        }
         Task<FileResult?> One(string what) => Task.FromResult(Ask(what).FirstOrDefault());
         public Task<FileResult?> PickAsync(PickOptions? options) => One(options?.PickerTitle ?? "pick a file");
         public Task<IEnumerable<FileResult>?> PickMultipleAsync(PickOptions? options) => Task.FromResult<IEnumerable<FileResult>?>(Ask(options?.PickerTitle ?? "pick files"));
@@ -115,20 +123,36 @@ sealed class MainLoop : SynchronizationContext, IDispatcher, IDispatcherProvider
     }
     public IDispatcherTimer CreateTimer() => new Timer(this);
 
-    // Until nothing came for `quiet`, or at most ten seconds (a running timer never goes quiet).
-    public void Pump(TimeSpan quiet, TextWriter output)
+    // Until nothing came for `quiet`, or at most ten seconds (a running timer never goes quiet); after work, the next
+    // frame (at most one each 16 ms) lays the page out.
+    public void Pump(TimeSpan quiet, TextWriter output, Action frame)
     {
-        var end = DateTime.UtcNow.AddSeconds(10);
-        while (DateTime.UtcNow < end && queue.TryTake(out var action, quiet))
+        var (end, frameTime) = (DateTime.UtcNow.AddSeconds(10), TimeSpan.FromMilliseconds(16));
+        var (quietSince, lastFrame, changed) = (DateTime.UtcNow, DateTime.MinValue, false);
+        while (DateTime.UtcNow < end && DateTime.UtcNow - quietSince < quiet)
         {
-            try
+            if (changed && DateTime.UtcNow - lastFrame >= frameTime)
             {
-                action();
+                (lastFrame, changed) = (DateTime.UtcNow, false);
+                Run(frame, output);
             }
-            catch (Exception e)
+            if (queue.TryTake(out var action, frameTime < quiet ? frameTime : quiet))
             {
-                output.WriteLine($"[app error] {e}");
+                Run(action, output);
+                (quietSince, changed) = (DateTime.UtcNow, true);
             }
+        }
+    }
+
+    static void Run(Action action, TextWriter output)
+    {
+        try
+        {
+            action();
+        }
+        catch (Exception e)
+        {
+            output.WriteLine($"[app error] {e}");
         }
     }
 

@@ -5,7 +5,9 @@ using Android.App;
 using Android.Content;
 using Android.Runtime;
 using CommunityToolkit.Maui.Alerts;
+using CommunityToolkit.Maui.Core.Views;
 using CommunityToolkit.Maui.Storage;
+using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Handlers;
 using PdfCreator;
@@ -34,6 +36,8 @@ public sealed class Phone
     Activity activity = null!;
     IMauiContext context = null!;
     List<(string Text, Element Element, Action? Tap)> shown = [];
+    VisualElement? focused;
+    int gestures;
 
     Phone(PhoneOptions options) => this.options = options;
 
@@ -104,16 +108,21 @@ public sealed class Phone
     // Runs what the app queued on its main thread until it has been quiet for a while.
     public void Pump(int quietMilliseconds = 300) => OnMainThread(() =>
     {
-        loop.Pump(TimeSpan.FromMilliseconds(quietMilliseconds), options.Output);
-        AttachHandlers();
-        // The platform lays the page out on a phone-sized screen; views added while sizes change are laid out too.
+        // A phone lays the page out at each frame while the app works, not only when it is done.
+        loop.Pump(TimeSpan.FromMilliseconds(quietMilliseconds), options.Output, LayOut);
+        // Views added while sizes change are laid out too.
         for (var i = 0; i < 3; i++)
-        {
-            ((IView)Page).Measure(400, 800);
-            ((IView)Page).Arrange(new Rect(0, 0, 400, 800));
-            AttachHandlers();
-        }
+            LayOut();
     });
+
+    // The platform lays the page out on a phone-sized screen.
+    void LayOut()
+    {
+        AttachHandlers();
+        ((IView)Page).Measure(400, 800);
+        ((IView)Page).Arrange(new Rect(0, 0, 400, 800));
+        AttachHandlers();
+    }
 
     // What the finger starts runs on the phone's main thread, whose loop its awaits come back to.
     void OnMainThread(Action action)
@@ -134,11 +143,97 @@ public sealed class Phone
         return $"== {page.Title} ==\n" + string.Join("\n", shown.Select((s, i) => $"{i + 1,3} {s.Text}"));
     }
 
-    public void Tap(int number)
+    // One tap, or a double tap (taps 2), which raises only the recognizers that want two.
+    public void Tap(int number, int taps = 1)
     {
-        var tap = shown[number - 1].Tap ?? throw new InvalidOperationException($"{number} can't be tapped");
+        var tap = (taps == 1 ? shown[number - 1].Tap : Gesture<TapGestureRecognizer>(number, t => t.NumberOfTapsRequired == taps) is { } view ? () => Tapped(view, taps) : null)
+            ?? throw new InvalidOperationException($"{number} can't be tapped{(taps == 1 ? "" : $" {taps} times")}");
         OnMainThread(tap);
         Pump();
+    }
+
+    // One finger stroke on a drawing pad, through the points (the pad's own units); the pad keeps it as a line in its
+    // colour and width when the finger lifts.
+    public void Draw(int number, IEnumerable<Point> points)
+    {
+        var pad = shown[number - 1].Element as DrawingView ?? throw new InvalidOperationException($"{number} is no drawing pad");
+        OnMainThread(() => pad.Lines.Add(new DrawingLine { LineColor = pad.LineColor, LineWidth = pad.LineWidth, Points = new(points.Select(p => new PointF((float)p.X, (float)p.Y))) }));
+        Pump();
+    }
+
+    // A finger put on the middle of the view, moved by (dx, dy) on the screen in a few frames, lifted. As on Android,
+    // the totals are where the finger is in the view's own units now (the view may have moved, turned or grown since)
+    // less where it was put down.
+    public void Drag(int number, double dx, double dy)
+    {
+        var view = Gesture<PanGestureRecognizer>(number) ?? throw new InvalidOperationException($"{number} can't be dragged");
+        var pans = view.GestureRecognizers.OfType<IPanGestureController>().ToList();
+        var (start, id) = (new Point(view.Width / 2, view.Height / 2), ++gestures);
+        var finger = ToScreen(view, start);
+        Frames(() => pans.ForEach(p => p.SendPanStarted(view, id)), step =>
+        {
+            var at = FromScreen(view, finger.Offset(dx * step, dy * step));
+            pans.ForEach(p => p.SendPan(view, at.X - start.X, at.Y - start.Y, id));
+        }, () => pans.ForEach(p => p.SendPanCompleted(view, id)));
+    }
+
+    // Two fingers on the view's middle spread (scale above 1) or closed in a few frames; each update has the change
+    // since the one before, as MAUI reports it.
+    public void Pinch(int number, double scale)
+    {
+        var view = Gesture<PinchGestureRecognizer>(number) ?? throw new InvalidOperationException($"{number} can't be pinched");
+        var pinches = view.GestureRecognizers.OfType<IPinchGestureController>().ToList();
+        var middle = new Point(0.5, 0.5);
+        Frames(() => pinches.ForEach(p => p.SendPinchStarted(view, middle)),
+            _ => pinches.ForEach(p => p.SendPinch(view, Math.Pow(scale, 1.0 / Steps), middle)),
+            () => pinches.ForEach(p => p.SendPinchEnded(view)));
+    }
+
+    const int Steps = 8;
+
+    // A gesture's start, its steps (the share of the way done) and its end, each in a frame of its own.
+    void Frames(Action start, Action<double> step, Action end)
+    {
+        OnMainThread(start);
+        Pump(16);
+        for (var i = 1; i <= Steps; i++)
+        {
+            var done = (double)i / Steps;
+            OnMainThread(() => step(done));
+            Pump(16);
+        }
+        OnMainThread(end);
+        Pump();
+    }
+
+    // The shown view if it is enabled and has a recognizer of that kind.
+    View? Gesture<T>(int number, Func<T, bool>? which = null) =>
+        shown[number - 1].Element is View { IsEnabled: true } view && view.GestureRecognizers.OfType<T>().Any(which ?? (_ => true)) ? view : null;
+
+    // A point of the view on the screen: through each view up to the page, its scale and turn about its anchor, then
+    // its place and translation.
+    static Point ToScreen(VisualElement view, Point point)
+    {
+        for (Element? e = view; e is VisualElement v; e = e.Parent)
+            point = Turn(v, point, v.Rotation, v.Scale).Offset(v.X + v.TranslationX, v.Y + v.TranslationY);
+        return point;
+    }
+
+    static Point FromScreen(VisualElement view, Point point)
+    {
+        var chain = new List<VisualElement>();
+        for (Element? e = view; e is VisualElement v; e = e.Parent)
+            chain.Insert(0, v);
+        foreach (var v in chain)
+            point = Turn(v, point.Offset(-v.X - v.TranslationX, -v.Y - v.TranslationY), -v.Rotation, 1 / v.Scale);
+        return point;
+    }
+
+    static Point Turn(VisualElement v, Point point, double degrees, double scale)
+    {
+        var (anchor, angle) = (new Point(v.AnchorX * v.Width, v.AnchorY * v.Height), degrees * Math.PI / 180);
+        var (x, y) = ((point.X - anchor.X) * scale, (point.Y - anchor.Y) * scale);
+        return new(anchor.X + x * Math.Cos(angle) - y * Math.Sin(angle), anchor.Y + x * Math.Sin(angle) + y * Math.Cos(angle));
     }
 
     public void Type(int number, string text)
@@ -178,13 +273,24 @@ public sealed class Phone
             return;
         switch (element)
         {
-            // A tappable row shows its texts; a tappable area around other controls (e.g. a menu's backdrop) shows them too.
-            case View view when view is not IButton && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any():
-                var around = view.GetVisualTreeDescendants().Skip(1).Any(e => e is IButton or InputView or View { GestureRecognizers.Count: > 0 });
-                Show($"[tap] {(around ? "(around)" : Texts(view) is { Length: > 0 } texts ? texts : "(area)")}", view, () => Tapped(view));
+            // A tappable (or draggable) row shows its texts; an area around other controls (e.g. a menu's backdrop) shows
+            // them too. What else a finger can do there follows in braces.
+            case View view when view is not IButton && view.GestureRecognizers.Any(g => g is TapGestureRecognizer or PanGestureRecognizer or PinchGestureRecognizer):
+                var around = view.GetVisualTreeDescendants().Skip(1).Any(e => e is IButton or InputView or View { GestureRecognizers.Count: > 0 } && Visible((Element)e, view));
+                var tap = view.GestureRecognizers.Any(g => g is TapGestureRecognizer);
+                var more = view.GestureRecognizers.Select(g => g switch { TapGestureRecognizer { NumberOfTapsRequired: 2 } => "double tap", PanGestureRecognizer when tap => "drag", PinchGestureRecognizer => "pinch", _ => null }).OfType<string>().Distinct().ToList();
+                Show($"[{(tap ? "tap" : "drag")}] {(around ? "(around)" : Texts(view) is { Length: > 0 } texts ? texts : "(area)")}{(more.Count > 0 ? $" {{{string.Join(", ", more)}}}" : "")}",
+                    view, tap ? () => Tapped(view, 1) : null);
                 if (around)
                     break;
                 return;
+            case DrawingView pad:
+                Show($"[drawing] {pad.Lines.Count} lines", pad, null);
+                return;
+            // A pull on the list refreshes it: the platform sets IsRefreshing.
+            case RefreshView refresh:
+                Show("[refresh] (pull)", refresh, () => refresh.IsRefreshing = true);
+                break;
             case Label label:
                 var text = Clean(label.FormattedText?.ToString() ?? label.Text);
                 if (text.Length > 0)
@@ -197,7 +303,7 @@ public sealed class Phone
                 Show("[image button]", button, ((IButton)button).Clicked);
                 return;
             case InputView input:
-                Show($"[entry] \"{input.Text}\" ({input.Placeholder})", input, null);
+                Show($"[entry] \"{input.Text}\" ({input.Placeholder})", input, () => Focus(input));
                 return;
             case CheckBox box:
                 Show($"[{(box.IsChecked ? "x" : " ")}] check box", box, () => box.IsChecked = !box.IsChecked);
@@ -270,11 +376,23 @@ public sealed class Phone
 
     static readonly MethodInfo SendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance)!;
 
-    static void Tapped(View view)
+    static void Tapped(View view, int taps)
     {
-        foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+        foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().Where(t => t.NumberOfTapsRequired == taps).ToList())
             SendTapped.Invoke(recognizer, [view, null]);
     }
+
+    // A tapped (or focused) text box takes the focus from the one that had it.
+    void Focus(VisualElement input)
+    {
+        if (focused != input && focused is IView { IsFocused: true } previous)
+            previous.IsFocused = false;
+        ((IView)(focused = input)).IsFocused = true;
+    }
+
+    // Shown: the element and what holds it, up to the view, are visible.
+    static bool Visible(Element element, Element view) =>
+        element is not VisualElement { IsVisible: false } && (element == view || element.Parent is { } parent && Visible(parent, view));
 
     void Show(string text, Element element, Action? tap) =>
         shown.Add(element is VisualElement { IsEnabled: false } ? (text + " (disabled)", element, null) : (text, element, tap));
@@ -350,7 +468,11 @@ public sealed class Phone
         {
             ["RequestScrollTo"] = (handler, view, args) => ((IScrollView)view).ScrollFinished(),
             ["EvaluateJavaScriptAsync"] = (handler, view, args) => ((EvaluateJavaScriptAsyncRequest)args!).SetResult("null"),
-            ["Focus"] = (handler, view, args) => ((RetrievePlatformValueRequest<bool>)args!).SetResult(true),
+            ["Focus"] = (handler, view, args) =>
+            {
+                current?.Focus((VisualElement)view);
+                ((RetrievePlatformValueRequest<bool>)args!).SetResult(true);
+            },
         };
         protected override object CreatePlatformView() => new();
 

@@ -1,4 +1,5 @@
 // Stand-in for the phone: the console is its screen and its finger (see Phone).
+using System.Globalization;
 using DeviceHost;
 
 if (args.Length < 2)
@@ -24,7 +25,7 @@ var phone = Phone.Start(new PhoneOptions
 while (!phone.IsClosed)
 {
     Console.WriteLine(phone.Render());
-    Console.Write("tap N | type N TEXT | back | quit (empty: refresh)> ");
+    Console.Write("tap N [2] | type N TEXT | draw N X,Y X,Y ... | drag N DX DY | pinch N SCALE | back | quit (empty: refresh)> ");
     var words = (Console.ReadLine() ?? "quit").Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
     try
     {
@@ -33,14 +34,22 @@ while (!phone.IsClosed)
             case ["quit"]: return 0;
             case ["back"]: phone.Back(); break;
             case ["tap", var n]: phone.Tap(int.Parse(n)); break;
+            case ["tap", var n, var taps]: phone.Tap(int.Parse(n), int.Parse(taps)); break;
             case ["type", var n, var text]: phone.Type(int.Parse(n), text); break;
+            case ["draw", var n, var points]: phone.Draw(int.Parse(n), points.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split(',')).Select(p => new Point(Number(p[0]), Number(p[1])))); break;
+            case ["drag", var n, var by] when by.Split(' ', StringSplitOptions.RemoveEmptyEntries) is [var dx, var dy]:
+                phone.Drag(int.Parse(n), Number(dx), Number(dy));
+                break;
+            case ["pinch", var n, var scale]: phone.Pinch(int.Parse(n), Number(scale)); break;
             default: phone.Pump(); break;
         }
     }
-    catch (Exception e) when (e is FormatException or ArgumentOutOfRangeException or InvalidOperationException)
+    catch (Exception e) when (e is FormatException or ArgumentOutOfRangeException or IndexOutOfRangeException or InvalidOperationException)
     {
         Console.WriteLine(e.Message);
     }
 }
 Console.WriteLine("The app's activity finished.");
 return 0;
+
+static double Number(string text) => double.Parse(text, CultureInfo.InvariantCulture);

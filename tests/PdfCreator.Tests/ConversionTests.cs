@@ -115,11 +115,19 @@ public class ConversionTests : AppTest
             new P.SlideSize { Cx = 9144000, Cy = 6858000 });
     }
 
+    // A camera's JPEG stored wide with EXIF orientation 6: shown turned a quarter clockwise.
+    static byte[] Turned(byte[] jpeg)
+    {
+        byte[] exif = [.. "Exif\0\0II*\0"u8, 8, 0, 0, 0, 1, 0, 0x12, 0x01, 3, 0, 1, 0, 0, 0, 6, 0, 0, 0, 0, 0, 0, 0];
+        return [0xFF, 0xD8, 0xFF, 0xE1, 0, (byte)(exif.Length + 2), .. exif, .. jpeg[2..]];
+    }
+
     [Fact]
     public void ImagesBecomeOnePdfOrOnePdfEach()
     {
         Device.File("wide.png", Image(60, 40, SKEncodedImageFormat.Png));
-        Device.File("tall.jpg", Image(40, 60, SKEncodedImageFormat.Jpeg));
+        var photo = Turned(Image(60, 40, SKEncodedImageFormat.Jpeg));
+        var tall = Device.File("tall.jpg", photo);
         Open("Image to PDF");
 
         Convert("wide.png;tall.jpg");
@@ -128,6 +136,8 @@ public class ConversionTests : AppTest
             Assert.All(merged.GetPages(), p => Assert.Equal((595, 842), (p.Width, p.Height)));
             Assert.Equal(new[] { (60, 40), (40, 60) }, merged.GetPages().Select(p => p.GetImages().Single()).Select(i => (i.WidthInSamples, i.HeightInSamples)));
         }
+        // The photo was turned upright in the app's copy; the user's own file is as it was.
+        Assert.Equal(photo, File.ReadAllBytes(tall));
 
         Device.Phone.Back();
         Convert("", () => Device.Tap("One PDF per file"));

@@ -62,8 +62,12 @@ public static class Device
         return int.Parse(Regex.Match(line, @"^\s*(\d+)").Groups[1].Value);
     }
 
-    public static void Tap(string text) => Phone.Tap(Find(text));
+    public static void Tap(string text, int taps = 1) => Phone.Tap(Find(text), taps);
     public static void Type(string text, string value) => Phone.Type(Find(text), value);
+    // The finger's other gestures: a stroke on the drawing pad, a drag, a pinch.
+    public static void Draw(IEnumerable<Point> points) => Phone.Draw(Find("[drawing]"), points);
+    public static void Drag(string text, double dx, double dy) => Phone.Drag(Find(text), dx, dy);
+    public static void Pinch(string text, double scale) => Phone.Pinch(Find(text), scale);
 
     static bool AtHome => Page is Pages.HomePage && Page.Navigation.ModalStack.Count == 0;
 

@@ -60,10 +60,13 @@ public class HomeAndProjectsTests : AppTest
         return projects;
     }
 
+    // Removed behind the app's back: the home page reads the store again, as when the user comes back to it, so that
+    // the next test's Create PDF doesn't count them.
     static void Remove(IEnumerable<DocumentModel> projects)
     {
         foreach (var project in projects)
             Wait(project.Delete());
+        ShowHome();
     }
 
     // The home page reads the projects when it appears.
@@ -248,6 +251,9 @@ public class HomeAndProjectsTests : AppTest
         using var main = Start();
         var page = NewDocument("Portrait", "A6");
         var document = page.DocumentModel;
+        Device.Tap("[button] Text");
+        if (Device.Screen.Contains("For non-Latin texts"))
+            Device.Tap("[button] OK");
         Device.Phone.Back();
         var name = $"Job6 {Guid.NewGuid():N}"[..12];
         try
@@ -280,7 +286,13 @@ public class HomeAndProjectsTests : AppTest
             Device.Tap("Share");
             var shared = Regex.Match(Device.Since(from), @"\[share\] (.+\.pdf)").Groups[1].Value;
             using (var pdf = PigDocument.Open(shared))
+            {
                 Assert.Equal((1, 297d, 420d), (pdf.NumberOfPages, pdf.GetPage(1).Width, pdf.GetPage(1).Height));
+                // The text printed as the editor lays it out: its three words on one line.
+                var words = pdf.GetPage(1).GetWords().ToList();
+                Assert.Equal(3, words.Count);
+                Assert.Single(words.Select(w => Math.Round(w.BoundingBox.Bottom)).Distinct());
+            }
 
             TapAfter("[item]", "[button]");
             Device.Tap("Download PDF");

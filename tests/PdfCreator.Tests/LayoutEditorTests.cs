@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
-using CommunityToolkit.Maui.Core.Views;
-using CommunityToolkit.Maui.Views;
 using PdfCreator.Helpers.Enums;
 using PdfCreator.Helpers.Interfaces;
 using PdfCreator.Models;
@@ -9,6 +7,7 @@ using PdfCreator.Models.ModelViews;
 using PdfCreator.Pages;
 using PdfCreator.Pages.ContentViews;
 using PdfCreator.Pages.CustomViews;
+using PdfCreator.Pages.CustomViews.Controls;
 using PdfCreator.Services;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.Actions;
@@ -28,7 +27,7 @@ public class LayoutEditorTests : AppTest
             var id = page.DocumentModel.DocumentId;
 
             Add("Text");
-            Device.Tap("[tap] Write your text");
+            Device.Tap("[tap] Write your text", 2);
             Device.Type("[entry] \"Write your text\"", "Hello layout");
             Back();
             Add("Shapes");
@@ -42,12 +41,12 @@ public class LayoutEditorTests : AppTest
             Device.Type("Write the text or link", "https://example.org");
             Device.Tap("Create QR code");
             Add("Draw");
-            Draw("draw");
+            Draw();
             Device.Tap("[button] Save");
             Add("Signature");
             if (Device.Page is SignaturePage)
             {
-                Draw("DrawingContext");
+                Draw();
                 Device.Tap("[button] Add");
                 Add("Signature");
             }
@@ -85,7 +84,10 @@ public class LayoutEditorTests : AppTest
         OnNewDocument(page =>
         {
             Add("Text");
+            // One tap selects the text; two open its edit box.
             Device.Tap("[tap] Write your text");
+            Assert.DoesNotContain("[entry] \"Write your text\"", Device.Screen);
+            Device.Tap("[tap] Write your text", 2);
             Device.Type("[entry] \"Write your text\"", "Styled");
             Device.Tap("[button] Font size");
             Device.Type("[slider]", "30");
@@ -125,6 +127,41 @@ public class LayoutEditorTests : AppTest
             var link = Assert.Single(sheet.ExperimentalAccess.GetAnnotations());
             Assert.Equal("https://www.example.org/", Assert.IsType<UriAction>(link.Action).Uri);
         });
+    }
+
+    [Fact]
+    public void ATextIsDraggedResizedByItsHandleAndPinchZoomsThePage()
+    {
+        OnNewDocument(page =>
+        {
+            Add("Text");
+            Device.Tap("[tap] Write your text");
+            Device.Tap("[button] Background");
+            Swatch("#FFFF00");
+            var (x, y, width) = Printed(page);
+
+            Device.Drag("[tap] Write your text", 60, 80);
+            Device.Tap("[button] Size");
+            // The right one of the two handles.
+            Device.Phone.Drag(Number(Device.Screen.Split('\n').Last(l => l.Contains("[drag]"))), 40, 0);
+            var moved = Printed(page);
+            Assert.True(moved.X > x + 50 && moved.Y < y - 80, $"{(x, y)} -> {(moved.X, moved.Y)}");
+            Assert.True(moved.Width > width + 40, $"{width} -> {moved.Width}");
+
+            // Two fingers on an element zoom the page, not the element.
+            Device.Pinch("{double tap, drag, pinch}", 2);
+            Assert.True(GestureContainer.CurrentScale > 1);
+            Assert.Equal(moved, Printed(page));
+        });
+    }
+
+    // Where the shared PDF puts the text (its first letter) and how wide its background is.
+    static (double X, double Y, double Width) Printed(CreationPage page)
+    {
+        using var pdf = PdfDocument.Open(Share(page));
+        var sheet = pdf.GetPage(1);
+        var background = sheet.Paths.Single(p => p.IsFilled && p.FillColor?.ToString() == "RGB: (1, 1, 0)").GetBoundingRectangle()!.Value;
+        return (Math.Round(sheet.Letters[0].Location.X), Math.Round(sheet.Letters[0].Location.Y), Math.Round(background.Width));
     }
 
     [Fact]
@@ -270,12 +307,10 @@ public class LayoutEditorTests : AppTest
         OnNewDocument(page =>
         {
             Add("Table");
-            var cell = page.CurrentPage.GetViews().OfType<CustomTableView>().Single().Table.Children.OfType<CustomCellView>().First();
-            var entry = (Entry)cell.Content;
-            entry.Text = "Total";
-            // The finger on the cell focuses its entry.
-            ((IView)entry).IsFocused = true;
-            Device.Phone.Pump();
+            Device.Type("[entry] \"\"", "Total");
+            // The finger on the cell focuses its entry, which brings the cell's buttons.
+            Device.Tap("[entry] \"Total\"");
+            var cell = page.CurrentPage.GetViews().OfType<CustomTableView>().Single().Table.Children.OfType<CustomCellView>().Single(c => ((Entry)c.Content).Text == "Total");
             Device.Tap("[button] Font size");
             Device.Type("[slider]", "20");
             Device.Tap("[button] Cell color");
@@ -364,14 +399,8 @@ public class LayoutEditorTests : AppTest
 
     static int Number(string? line) => int.Parse(Regex.Match(line ?? throw new Xunit.Sdk.XunitException(Device.Screen), @"^\s*(\d+)").Groups[1].Value);
 
-    // The user's finger on the page's drawing view: one stroke of 40 points.
-    static void Draw(string name)
-    {
-        var line = new DrawingLine();
-        for (var i = 0; i < 40; i++)
-            line.Points.Add(new(10 + i * 4, 10 + i % 2 * 30));
-        Device.Page.FindByName<DrawingView>(name).Lines.Add(line);
-    }
+    // The user's finger on the page's drawing pad: one stroke of 40 points.
+    static void Draw() => Device.Draw(Enumerable.Range(0, 40).Select(i => new Point(10 + i * 4, 10 + i % 2 * 30)));
 
     // A colour chosen in the open palette.
     static void Swatch(string hex)
