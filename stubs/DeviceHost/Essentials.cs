@@ -69,10 +69,10 @@ static class Essentials
         List<FileResult> Ask(string what) => (options.Ask($"[{what}] path (empty: cancel):") ?? "")
             .Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
             .Select(path => Path.GetFullPath(path, Path.GetFullPath(options.StorageFolder))).Where(File.Exists)
-            .Select(path => new FileResult(Copy(path, Directory.CreateDirectory(Path.Combine(cache, Guid.NewGuid().ToString("N"))).FullName))).ToList();
-        static string Copy(string path, string folder)
+            .Select(path => new FileResult(Copy(path))).ToList();
+        string Copy(string path)
         {
-            var copy = Path.Combine(folder, Path.GetFileName(path));
+            var copy = Path.Combine(Directory.CreateDirectory(Path.Combine(cache, Guid.NewGuid().ToString("N"))).FullName, Path.GetFileName(path));
             File.Copy(path, copy);
             return copy;
         }

@@ -110,18 +110,18 @@ public sealed class Phone
     {
         // A phone lays the page out at each frame while the app works, not only when it is done.
         loop.Pump(TimeSpan.FromMilliseconds(quietMilliseconds), options.Output, LayOut);
-        // Views added while sizes change are laid out too.
+        // Views added while sizes change are laid out too, and those the last pass added get their handlers.
         for (var i = 0; i < 3; i++)
             LayOut();
+        AttachHandlers();
     });
 
-    // The platform lays the page out on a phone-sized screen.
+    // The platform lays the page out on a phone-sized screen; views added since the last frame get their handlers first.
     void LayOut()
     {
         AttachHandlers();
         ((IView)Page).Measure(400, 800);
         ((IView)Page).Arrange(new Rect(0, 0, 400, 800));
-        AttachHandlers();
     }
 
     // What the finger starts runs on the phone's main thread, whose loop its awaits come back to.
