@@ -476,7 +476,9 @@ public sealed class Phone
         };
         protected override object CreatePlatformView() => new();
 
-        // Layouts measure and place their children; a text takes about half its font size per letter.
+        // Layouts measure and place their children; a text takes about half its font size per letter. An image takes its
+        // picture's size, a pixel to a point (this screen has no density); with one side set, the other keeps the
+        // picture's ratio, as Android's image view does with its bounds adjusted.
         public override Size GetDesiredSize(double widthConstraint, double heightConstraint)
         {
             var view = VirtualView;
@@ -484,12 +486,45 @@ public sealed class Phone
             {
                 ICrossPlatformLayout layout => layout.CrossPlatformMeasure(view.Width >= 0 ? view.Width : widthConstraint, view.Height >= 0 ? view.Height : heightConstraint),
                 IText { Text.Length: > 0 } text => TextSize(text.Text.Split('\n'), text is ITextStyle { Font.Size: > 0 } style ? style.Font.Size : 14),
+                Microsoft.Maui.IImage { Source: { } source } when Picture(source) is { Height: > 0 } picture => new Size(
+                    view.Height >= 0 ? view.Height * picture.Width / picture.Height : picture.Width,
+                    view.Width >= 0 ? view.Width * picture.Height / picture.Width : picture.Height),
                 _ => Size.Zero,
             };
             return new Size(view.Width >= 0 ? view.Width : Math.Min(size.Width, widthConstraint), view.Height >= 0 ? view.Height : Math.Min(size.Height, heightConstraint));
         }
 
         static Size TextSize(string[] lines, double fontSize) => new(lines.Max(l => l.Length) * fontSize * 0.55, lines.Length * fontSize * 1.3);
+
+        // The picture's size, read once for each source the view is given: a file, or the stream the app hands over.
+        IImageSource? pictureSource;
+        Size pictureSize;
+        Size Picture(IImageSource source)
+        {
+            if (source == pictureSource)
+                return pictureSize;
+            pictureSource = source;
+            using var stream = Open(source);
+            using var codec = stream == null ? null : SkiaSharp.SKCodec.Create(stream);
+            return pictureSize = codec == null ? Size.Zero : new Size(codec.Info.Width, codec.Info.Height);
+        }
+
+        static Stream? Open(IImageSource source)
+        {
+            try
+            {
+                return source switch
+                {
+                    FileImageSource { File: var file } when File.Exists(file) => File.OpenRead(file),
+                    StreamImageSource { Stream: { } open } => open(CancellationToken.None).Result,
+                    _ => null,
+                };
+            }
+            catch (AggregateException) // a stream that fails shows nothing, as on the phone
+            {
+                return null;
+            }
+        }
 
         public override void PlatformArrange(Rect frame)
         {
