@@ -1,4 +1,6 @@
 using System.Globalization;
+using System.Security.Cryptography;
+using System.Text;
 using Microsoft.Maui.Controls;
 
 
@@ -9,14 +11,12 @@ namespace PdfCreator.Helpers.Converters;
 /// </summary>
 public class FontFamilyConversionHelper : IValueConverter
 {
-    int fontNumber = 0;
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
         if(value is not string uri) return string.Empty;
         
-        // The name comes from a per-instance counter, so the first call uses 0.ttf and the next
-        // 1.ttf.
-        var filename = $"{fontNumber++}.ttf";
+        // The name comes from a hash of the URI, so each URI maps to its own file.
+        var filename = $"{System.Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(uri)))}.ttf";
 
         var path = Path.Combine(FileSystem.CacheDirectory, filename);
 
