@@ -66,10 +66,14 @@ namespace PdfCreator.Helpers.Extensions
 
             // Ensure "www." is added before the domain
             if (Uri.TryCreate(url, UriKind.Absolute, out Uri? uri) &&
+                uri.HostNameType == UriHostNameType.Dns &&
                 uri.Host.IndexOf('.') > 0 &&
+                uri.Host.IndexOf('.') == uri.Host.LastIndexOf('.') &&
                 !uri.Host.StartsWith("www.", StringComparison.OrdinalIgnoreCase))
             {
-                url = $"{uri.Scheme}://www.{uri.Host}{uri.PathAndQuery}{uri.Fragment}";
+                string userInfo = uri.UserInfo.Length > 0 ? $"{uri.UserInfo}@" : string.Empty;
+                string port = uri.IsDefaultPort ? string.Empty : $":{uri.Port}";
+                url = $"{uri.Scheme}://{userInfo}www.{uri.Host}{port}{uri.PathAndQuery}{uri.Fragment}";
             }
 
             return url;
