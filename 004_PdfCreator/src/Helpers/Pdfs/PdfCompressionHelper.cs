@@ -32,9 +32,9 @@ public static class PdfCompressionHelper
                 var compressedPdf = FilePathService.CreateSameName(file.FilePath, EditType.Compressed, FileExtension.Same);
                 compressedPdfPath = compressedPdf.FilePath;
                 compressedPdfName = compressedPdf.FileName;
-                // The original size is added before compression is attempted, so a file that later
-                // fails still counts toward originalSize but not toward totalSize.
-                originalSize += new FileInfo(file.FilePath).Length;
+                // The original size is counted only once compression succeeds, so a file that
+                // fails counts toward neither originalSize nor totalSize.
+                var originalLength = new FileInfo(file.FilePath).Length;
                 using (var inputStream = File.OpenRead(file.FilePath))
                 using (var loadedDocument = new PdfLoadedDocument(inputStream))
                 using (var outputStream = File.Create(compressedPdf.FilePath))
@@ -45,6 +45,7 @@ public static class PdfCompressionHelper
                     // Measured while the output stream is still open, so the length reflects only
                     // what the file system reports at this point.
                     totalSize += new FileInfo(compressedPdf.FilePath).Length;
+                    originalSize += originalLength;
                 }
             }
             catch 
@@ -54,8 +55,8 @@ public static class PdfCompressionHelper
         // No result page for files that were not written, e.g. only protected PDFs picked.
         if (resultFiles.Count == 0)
             throw new InvalidOperationException(ConversionsTexts.GenericError);
-        // With a single input, the result uses the last name and path set. If that file failed
-        // before CreateSameName, these are empty strings.
+        // With a single input, the result uses the last name and path set; if that file failed,
+        // nothing was written and the error above is thrown.
         var result = files.Count > 1 ? new ConversionResult(resultFiles) : new ConversionResult(new FileModel(compressedPdfName, compressedPdfPath));
         result.SizeAmmount = totalSize;
         // A negative value means bytes saved, e.g. 500000 down to 300000 gives -200000.
