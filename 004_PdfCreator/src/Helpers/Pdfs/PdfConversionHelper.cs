@@ -221,12 +221,20 @@ public static class PdfConversionHelper
         using (PdfDocument resultDocument = new PdfDocument())
         {
             Stream[] streams = new Stream[fileModels.Count];
-            for (int i = 0; i < fileModels.Count; i++)
-                streams[i] = new FileStream(fileModels[i].FilePath, FileMode.Open, FileAccess.Read);
-            // The source streams must stay open until the merged document is saved.
-            PdfDocument.Merge(resultDocument, streams);
-            using (FileStream fileStream = new FileStream(resultPath, FileMode.Create, FileAccess.Write))
-                resultDocument.Save(fileStream);
+            try
+            {
+                for (int i = 0; i < fileModels.Count; i++)
+                    streams[i] = new FileStream(fileModels[i].FilePath, FileMode.Open, FileAccess.Read);
+                // The source streams must stay open until the merged document is saved.
+                PdfDocument.Merge(resultDocument, streams);
+                using (FileStream fileStream = new FileStream(resultPath, FileMode.Create, FileAccess.Write))
+                    resultDocument.Save(fileStream);
+            }
+            finally
+            {
+                foreach (Stream stream in streams)
+                    stream?.Dispose();
+            }
         }
     }
 
