@@ -77,7 +77,8 @@ public partial class IconEditor : Border, IEditorView
     void FilterTimerElapsed(object? sender, System.Timers.ElapsedEventArgs e)
     {
         // Runs on the timer's thread pool thread, not the UI thread.
-        Icons = LabelIconModel.AllIcons.Where(x => x.IconName.Contains(searchText, StringComparison.OrdinalIgnoreCase)).ToList();
+        var filtered = LabelIconModel.AllIcons.Where(x => x.IconName.Contains(searchText, StringComparison.OrdinalIgnoreCase)).ToList();
+        Dispatcher.Dispatch(() => Icons = filtered);
     }
 
     public async Task Open()
