@@ -84,12 +84,21 @@ public partial class OptionsView : ContentView
             return;
         }
 
-        await Show();
-        // No try/finally here, so if this call throws, the semaphore is never released and all
-        // four buttons stop responding.
-        await Plugin.Maui.AppRating.AppRating.Default.PerformInAppRateAsync(false);
-
-        semaphore.Release();
+        try
+        {
+            await Show();
+            // The finally block releases the semaphore even if this call throws, so all four
+            // buttons keep responding.
+            await Plugin.Maui.AppRating.AppRating.Default.PerformInAppRateAsync(false);
+        }
+        catch (Exception ex)
+        {
+            BasePage.ShowMessage(ex.Message, ToastDuration.Short);
+        }
+        finally
+        {
+            semaphore.Release();
+        }
     }
 
     private async void ShowGDPR(object sender, EventArgs e)
