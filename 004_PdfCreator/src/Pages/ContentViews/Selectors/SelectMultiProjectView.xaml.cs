@@ -69,6 +69,8 @@ public partial class SelectMultiProjectView : Grid
         }
         catch (Exception ex)
         {
+            page.StopLoading();
+            RemoveViews();
             BasePage.ShowMessage(ex.Message, ToastDuration.Short);
         }
         finally
