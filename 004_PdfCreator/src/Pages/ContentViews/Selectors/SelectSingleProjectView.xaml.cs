@@ -42,10 +42,12 @@ public partial class SelectSingleProjectView : Grid
 		}
 		catch (Exception ex)
 		{
+			RemovePageViews();
 			BasePage.ShowMessage(ex.Message);
 		}
 		finally
 		{
+			projectsCollection.SelectedItem = null;
 			isLoading = false;
 		}
 	}
