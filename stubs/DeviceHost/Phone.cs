@@ -462,8 +462,19 @@ public sealed class Phone
         protected override object CreatePlatformElement() => new();
     }
 
-    sealed class HeadlessViewHandler() : ViewHandler<IView, object>(new PropertyMapper<IView, HeadlessViewHandler>(), Commands)
+    sealed class HeadlessViewHandler() : ViewHandler<IView, object>(Properties, Commands)
     {
+        // A web view given a page reports it loaded, on the main thread after the change, as Android's does once the page
+        // has come; what the page holds is read by the app's PDF service.
+        static readonly PropertyMapper<IView, HeadlessViewHandler> Properties = new()
+        {
+            [nameof(IWebView.Source)] = (handler, view) =>
+            {
+                if (view is IWebView { Source: { } source } web)
+                    Dispatcher.GetForCurrentThread()!.Dispatch(() => web.Navigated(WebNavigationEvent.NewPage,
+                        source is UrlWebViewSource url ? url.Url : "about:blank", WebNavigationResult.Success));
+            },
+        };
         static readonly CommandMapper<IView, HeadlessViewHandler> Commands = new()
         {
             ["RequestScrollTo"] = (handler, view, args) => ((IScrollView)view).ScrollFinished(),

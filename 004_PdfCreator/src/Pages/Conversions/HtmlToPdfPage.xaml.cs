@@ -95,13 +95,18 @@ public partial class HtmlToPdfPage : Base.BasePage, IConversionPage
 
     try
     {
+      var navigated = new TaskCompletionSource<bool>();
+      EventHandler<WebNavigatedEventArgs> onNavigated = (s, e) => navigated.TrySetResult(true);
+      webView.Navigated += onNavigated;
+
       webView.Source = fromWebsiteRadio.IsChecked
           ? webView.Source = fromWebsiteEntry.Text.ValidateAndFormatUrl()
           : new HtmlWebViewSource() { Html = fromHtmlEntry.Text };
 
-      // Fixed one-second wait before running script; the page may still be loading, so banners
-      // added later are not handled.
-      await Task.Delay(1000);
+      // Waits for the page to finish loading before running script; banners added later by the
+      // page are not handled.
+      await navigated.Task;
+      webView.Navigated -= onNavigated;
 
       if (cancellationToken.IsCancellationRequested) { return; }
 
