@@ -12,6 +12,8 @@ public class GestureContainer : ContentView
     public static bool IsPageZoomed = false;
     public static bool IsPagePinched = false;
     private double startScale = 1;
+    private double panStartX;
+    private double panStartY;
     public static double CurrentScale = 1;
 
     public GestureContainer()
@@ -41,6 +43,12 @@ public class GestureContainer : ContentView
 
     public void PanGesture(object sender, PanUpdatedEventArgs e)
     {
+        if (e.StatusType == GestureStatus.Started)
+        {
+            panStartX = TranslationX;
+            panStartY = TranslationY;
+        }
+
         // Panning is ignored during a pinch and for 500 ms after it, so the end of a pinch is not
         // read as a pan.
         if (IsPagePinched)
@@ -52,10 +60,9 @@ public class GestureContainer : ContentView
             if (Scale <= 1)
                 return;
 
-            // The cumulative TotalX and TotalY are added on every Running update, so the offset
-            // builds up faster than the finger moves.
-            TranslationX += e.TotalX;
-            TranslationY += e.TotalY;
+            // The cumulative TotalX and TotalY are applied to the offset held when the pan started.
+            TranslationX = panStartX + e.TotalX;
+            TranslationY = panStartY + e.TotalY;
 
             return;
         }
