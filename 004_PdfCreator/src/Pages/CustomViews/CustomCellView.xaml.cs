@@ -7,6 +7,7 @@ using PdfCreator.Models;
 using PdfCreator.Models.ModelViews;
 using PdfCreator.Services;
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Attributes = PdfCreator.Helpers.Enums.Attributes;
 
@@ -31,6 +32,7 @@ public partial class CustomCellView : Border, IPdfView
     public string FontFamily { get; set; }
     public bool IsDisable { get; set; }
 
+    private static int cellIdCounter;
     private readonly bool isConstructor;
     public CustomTableView Table;
     private bool needWrite;
@@ -47,10 +49,10 @@ public partial class CustomCellView : Border, IPdfView
         RowSpan = 1;
         ColSpan = 1;
         ZIndex = 2;
-        // The id is a random number from 0 to 2499 followed by a timestamp to the millisecond,
-        // e.g. 1234 then 20240101093015123. Two cells built in the same millisecond can draw the
-        // same number and collide.
-        CustomCellId = $"{new Random().Next(0, 2500)}{DateTime.Now:yyyyMMddHHmmssfff}";
+        // The id is a per-process sequence number followed by a timestamp to the millisecond,
+        // e.g. 1234 then 20240101093015123. Cells built in the same millisecond get distinct
+        // sequence numbers.
+        CustomCellId = $"{Interlocked.Increment(ref cellIdCounter)}{DateTime.Now:yyyyMMddHHmmssfff}";
         FontFamily = "NotoSansRegular";
         FontSize = 14;
     }
