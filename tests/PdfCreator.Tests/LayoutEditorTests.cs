@@ -302,6 +302,23 @@ public class LayoutEditorTests : AppTest
     }
 
     [Fact]
+    public void AClonedTableKeepsItsOwnSizes()
+    {
+        OnNewDocument(page =>
+        {
+            Add("Table");
+            TapLast("[tap] (around)");
+            Device.Tap("[button] Clone");
+            // A cell of the first table made wider: the clone's column stays as it was.
+            Device.Tap("[entry] \"\"");
+            Device.Tap("[button] Cell size");
+            Device.Phone.Pump(600);
+            Device.Type("[entry] \"120\"", "200");
+            Assert.Equal([200d, 120d], page.CurrentPage.GetViews().OfType<CustomTableView>().Select(t => t.Table.ColumnDefinitions[0].Width.Value));
+        });
+    }
+
+    [Fact]
     public void CellAndQrCodeEditsAreSavedAndPrinted()
     {
         OnNewDocument(page =>

@@ -65,10 +65,10 @@ namespace PdfCreator.Pages.CustomViews
             CollumnWidth = customTable.CollumnWidth;
             RowHeight = customTable.RowHeight;
 
-            // The copy is given the source's definition collections themselves, not new ones, so
-            // the two tables share these definition objects.
-            MainGrid.ColumnDefinitions = customTable.Table.ColumnDefinitions;
-            MainGrid.RowDefinitions = customTable.Table.RowDefinitions;
+            // The copy is given new definition collections with the source's sizes, so the two
+            // tables can be resized independently.
+            MainGrid.ColumnDefinitions = new ColumnDefinitionCollection(customTable.Table.ColumnDefinitions.Select(d => new ColumnDefinition { Width = d.Width }).ToArray());
+            MainGrid.RowDefinitions = new RowDefinitionCollection(customTable.Table.RowDefinitions.Select(d => new RowDefinition { Height = d.Height }).ToArray());
 
             Rotation = customTable.Rotation;
             // The in-page copy is offset by 15 so it does not sit exactly on top of the source.
@@ -94,8 +94,8 @@ namespace PdfCreator.Pages.CustomViews
             CollumnWidth = customTable.CollumnWidth;
             RowHeight = customTable.RowHeight;
 
-            MainGrid.ColumnDefinitions = customTable.Table.ColumnDefinitions;
-            MainGrid.RowDefinitions = customTable.Table.RowDefinitions;
+            MainGrid.ColumnDefinitions = new ColumnDefinitionCollection(customTable.Table.ColumnDefinitions.Select(d => new ColumnDefinition { Width = d.Width }).ToArray());
+            MainGrid.RowDefinitions = new RowDefinitionCollection(customTable.Table.RowDefinitions.Select(d => new RowDefinition { Height = d.Height }).ToArray());
 
             Rotation = customTable.Rotation;
             TranslationX = customTable.TranslationX;
@@ -505,7 +505,7 @@ namespace PdfCreator.Pages.CustomViews
                         view.IsDisable = true;
                         view.IsVisible = false;
                     }
-                    else
+                    else if (string.IsNullOrEmpty(view.UnderSpanId))
                     {
                         view.IsDisable = false;
                         view.IsVisible = true;
