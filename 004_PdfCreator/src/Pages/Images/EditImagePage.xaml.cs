@@ -124,6 +124,11 @@ public partial class EditImagePage : BasePage, IImagePage
 		IsLoading = true;
 		try
 		{
+			if (saveEditsButton.IsVisible)
+			{
+				imageEditor.SaveEdits();
+				saveEditsButton.IsVisible = false;
+			}
 			if (!imageEditor.IsImageEdited)
 			{
 				await Navigation.PopAsync();
