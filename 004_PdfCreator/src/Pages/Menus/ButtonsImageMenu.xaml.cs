@@ -193,6 +193,15 @@ public partial class ButtonsImageMenu
             lastEffectValue = Math.Round(e.NewValue, 2);
             FontSizeEntry.Text = lastEffectValue.ToString();
 
+            switch (currentEffect)
+            {
+                case ImageEffect.Brightness: brightness = lastEffectValue; break;
+                case ImageEffect.Contrast: contrast = lastEffectValue; break;
+                case ImageEffect.Hue: hue = lastEffectValue; break;
+                case ImageEffect.Saturation: saturation = lastEffectValue; break;
+                case ImageEffect.Blur: blur = lastEffectValue; break;
+            }
+
             //prevent loose performance during sliding
             effectTimer.Stop();
             effectTimer.Start();
