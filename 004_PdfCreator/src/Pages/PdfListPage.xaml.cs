@@ -114,6 +114,8 @@ public partial class PdfListPage : BasePage
     {
         // An empty filter matches every document. The query keeps the newest-first order of
         // allDocs.
+        if (this.allDocs is null)
+            return;
         this.listView.ItemsSource = this.allDocs.Where(x => x.DocumentName.Contains(documentName, StringComparison.OrdinalIgnoreCase));
     }
 
