@@ -61,7 +61,7 @@ public partial class QrCodePage : BasePage, IColorPage
 
         // Completes the task returned by GetQrcode; with no pending request the result is dropped
         // but the page still closes.
-        this.completionSource?.SetResult(new CustomQrView(this.editorView.Text,
+        this.completionSource?.TrySetResult(new CustomQrView(this.editorView.Text,
                                                           this.page,
                                                           this.qrView.ForegroundColor.ToHex(),
                                                           this.qrView.BackgroundColor.ToHex()));
