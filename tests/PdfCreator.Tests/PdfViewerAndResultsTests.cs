@@ -342,7 +342,7 @@ public class PdfViewerAndResultsTests : AppTest
     }
 
     [Fact]
-    public void RenamingAResultKeepsTheNameReplacesAnotherFileOrGoesBackWhenTheMoveFails()
+    public void RenamingAResultKeepsTheNameKeepsAnotherFileOrGoesBackWhenTheMoveFails()
     {
         Compressed("result-rules");
         var path = Cached("result-rules_Compressed.pdf");
@@ -353,21 +353,24 @@ public class PdfViewerAndResultsTests : AppTest
         Device.Tap("[button] OK");
         Assert.True(File.Exists(path));
 
-        // A file of the new name in the folder is replaced.
+        // A file of the new name in the folder is kept: the old name comes back with a message.
         File.WriteAllText(Cached("result-taken.pdf"), "old");
+        var mark = Device.Mark;
         Device.Tap("[tap] result-rules_Compressed.pdf");
         Device.Type("(File name)", "result-taken");
         Device.Tap("[button] OK");
-        Assert.Equal("Result page", Pages(Cached("result-taken.pdf")));
+        Assert.Equal("old", File.ReadAllText(Cached("result-taken.pdf")));
+        Assert.Contains("[toast]", Device.Since(mark));
+        Assert.Contains("[tap] result-rules_Compressed.pdf", Device.Screen);
 
         // The file gone: the old name comes back with a message.
-        File.Delete(Cached("result-taken.pdf"));
-        var mark = Device.Mark;
-        Device.Tap("[tap] result-taken.pdf");
+        File.Delete(path);
+        mark = Device.Mark;
+        Device.Tap("[tap] result-rules_Compressed.pdf");
         Device.Type("(File name)", "result-lost");
         Device.Tap("[button] OK");
         Assert.Contains("[toast]", Device.Since(mark));
-        Assert.Contains("[tap] result-taken.pdf", Device.Screen);
+        Assert.Contains("[tap] result-rules_Compressed.pdf", Device.Screen);
         Device.Home();
     }
 

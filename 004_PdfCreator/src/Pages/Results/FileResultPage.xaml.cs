@@ -129,6 +129,10 @@ public partial class FileResultPage : BasePage, IUpdatablePage
         {
             await FileService.ShareFile(fileResult);
         }
+        catch (Exception ex)
+        {
+            ShowMessage(ex.Message);
+        }
         finally
         {
             semaphore.Release();
@@ -145,6 +149,10 @@ public partial class FileResultPage : BasePage, IUpdatablePage
         try
         {
             await FileService.DownloadFile(fileResult);
+        }
+        catch (Exception ex)
+        {
+            ShowMessage(ex.Message);
         }
         finally
         {
@@ -244,9 +252,9 @@ public partial class FileResultPage : BasePage, IUpdatablePage
 
         try
         {
-            // Overwrite is true, so an existing file with the new name in the same folder is
-            // replaced.
-            File.Move(oldPath, newPath, true);
+            // Overwrite is false, so an existing file with the new name in the same folder is
+            // kept and the move fails.
+            File.Move(oldPath, newPath, false);
             fileResult.FilePath = newPath;
         }
         catch (Exception ex)
