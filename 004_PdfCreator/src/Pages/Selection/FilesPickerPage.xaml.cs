@@ -215,6 +215,9 @@ public partial class FilesPickerPage : BasePage
     /// </summary>
     public void Filter()
     {
+        if (allFiles is null)
+            return;
+
         var list = allFiles
                    .Where(x => x.FileName.Contains(fileName, StringComparison.OrdinalIgnoreCase))
                    .OrderByDescending(x => x.TimeStampUnix)
