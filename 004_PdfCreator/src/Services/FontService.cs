@@ -547,6 +547,7 @@ namespace PdfCreator.Services
 
 				var currentLabels = await SqliteService.GetListAsync<LabelModel>();
 				var currentCells = await SqliteService.GetListAsync<CellModel>();
+				var allDownloaded = true;
 
 				foreach (var label in currentLabels)
 				{
@@ -560,12 +561,14 @@ namespace PdfCreator.Services
 
 						var newFontPath = await DownloadFontAsync(fontTransition);
 						// A failed download makes DownloadFontAsync return null, so the label
-						// falls back to the old "NotoSansRegular" name rather than being left with
-						// an empty family; that name is itself a mapping key, so a later run would
-						// try it again.
-						label.FontFamily = string.IsNullOrEmpty(newFontPath)
-							? "NotoSansRegular"
-							: newFontPath;
+						// keeps its old name, which is itself a mapping key, and the run is not
+						// marked done, so a later run tries it again.
+						if (string.IsNullOrEmpty(newFontPath))
+						{
+							allDownloaded = false;
+							continue;
+						}
+						label.FontFamily = newFontPath;
 						// Each label is written back on its own, so a failure on one row is
 						// swallowed by the inner catch and does not stop the rest or trigger the
 						// restore below.
@@ -587,12 +590,15 @@ namespace PdfCreator.Services
 							continue;
 
 						var newFontPath = await DownloadFontAsync(fontTransition);
-						// On a failed download the cell gets "NotoSansRegular", which
-						// GetFontStream treats as a non-existent path and so serves the embedded
-						// Noto Sans font.
-						cell.FontFamily = string.IsNullOrEmpty(newFontPath)
-							? "NotoSansRegular"
-							: newFontPath;
+						// On a failed download the cell keeps its old name, which GetFontStream
+						// treats as a non-existent path and so serves the embedded Noto Sans font
+						// until a later run succeeds.
+						if (string.IsNullOrEmpty(newFontPath))
+						{
+							allDownloaded = false;
+							continue;
+						}
+						cell.FontFamily = newFontPath;
 						await SqliteService.UpdateAsync(cell);
 					}
 					catch
@@ -600,10 +606,12 @@ namespace PdfCreator.Services
 						// ignored
 					}
 				}
-				// The flag is set only after both loops finish; if anything above throws, the
-				// preference stays false and the whole migration is tried again on the next call.
+				// The flag is set only after both loops finish with every download done; if a
+				// download failed or anything above throws, the preference stays false and the
+				// whole migration is tried again on the next call.
 				IsFontsUpdated = true;
-				Preferences.Set("is_fontfamily_updated", true);
+				if (allDownloaded)
+					Preferences.Set("is_fontfamily_updated", true);
 			}
 			catch
 			{
