@@ -134,6 +134,7 @@ namespace PdfCreator.Services
 
                 if (File.Exists(_database) && File.Exists(backupPath))
                 {
+                    _conn.CloseAsync().GetAwaiter().GetResult();
                     File.Delete(_database);
                     File.Copy(backupPath, _database, true);
                 }
