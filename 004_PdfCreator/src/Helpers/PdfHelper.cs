@@ -592,21 +592,21 @@ public class PdfHelper
 		var position = GetPostion(qr);
 		try
 		{
-			int redo = (int)(qr.ForegroundColorQR.Red * 255);
-			int greeno = (int)(qr.ForegroundColorQR.Green * 255);
-			int blueo = (int)(qr.ForegroundColorQR.Blue * 255);
-			var itemBackSolidBrushFront = Syncfusion.Drawing.Color.FromArgb((int)(qr.ForegroundColorQR.Alpha * 255), redo, greeno, blueo);
+			int foreRed = (int)(qr.ForegroundColorQR.Red * 255);
+			int foreGreen = (int)(qr.ForegroundColorQR.Green * 255);
+			int foreBlue = (int)(qr.ForegroundColorQR.Blue * 255);
+			var foreColor = Syncfusion.Drawing.Color.FromArgb((int)(qr.ForegroundColorQR.Alpha * 255), foreRed, foreGreen, foreBlue);
 
 			int red = (int)(qr.BackgroundColorQR.Red * 255);
 			int green = (int)(qr.BackgroundColorQR.Green * 255);
 			int blue = (int)(qr.BackgroundColorQR.Blue * 255);
-			var itemBackSolidBrush = Syncfusion.Drawing.Color.FromArgb((int)(qr.BackgroundColorQR.Alpha * 255), red, green, blue);
+			var backColor = Syncfusion.Drawing.Color.FromArgb((int)(qr.BackgroundColorQR.Alpha * 255), red, green, blue);
 
 			var barcode = new PdfQRBarcode
 			{
 				Text = qr.QrValue,
-				ForeColor = itemBackSolidBrushFront,
-				BackColor = itemBackSolidBrush
+				ForeColor = foreColor,
+				BackColor = backColor
 			};
 			// Only the width is used, so the code is always drawn square.
 			var width = (float)qr.ViewWidth;

@@ -132,12 +132,12 @@ public partial class SignaturePage : BasePage,ISizePage, IColorPage
     {
         if (DrawingContext.Lines.Count <= 0) return;
 
-        var List = DrawingContext.Lines.ToList();
+        var lines = DrawingContext.Lines.ToList();
 
-        deletedLines.Add(List[^1]);
-        List.RemoveAt(List.Count - 1);
+        deletedLines.Add(lines[^1]);
+        lines.RemoveAt(lines.Count - 1);
 
-        DrawingContext.Lines = List.ToObservableCollection();
+        DrawingContext.Lines = lines.ToObservableCollection();
     }
 
     public void SetSize(double newValue)

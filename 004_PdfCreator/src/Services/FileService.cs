@@ -366,16 +366,16 @@ public static class FileService
     {
         // If the path is missing, it falls back to a file of the given name in app data; File.Copy
         // throws if that is missing too.
-        string sorting = File.Exists(path) ? path : Path.Combine(FileSystem.AppDataDirectory, name);
+        string sourcePath = File.Exists(path) ? path : Path.Combine(FileSystem.AppDataDirectory, name);
 
-        var extension = Path.GetExtension(sorting);
+        var extension = Path.GetExtension(sourcePath);
         var newName = Guid.NewGuid().ToString();
         var newPath = Path.Combine(FileSystem.AppDataDirectory, newName + extension);
 
-        File.Copy(sorting, newPath);
+        File.Copy(sourcePath, newPath);
 
         if (!File.Exists(newPath))
-            return sorting;
+            return sourcePath;
 
         return newPath;
     }

@@ -128,11 +128,11 @@ namespace PdfCreator.Pages.CustomViews
 
             // Stored definitions are sizes joined by '-' or spaces. Replacing '-' first lets one
             // Split handle both separators.
-            var test = model.RowDefinitions.Replace('-', ' ').Split(' ');
-            var test1 = model.ColumnDefinitions.Replace('-', ' ').Split(' ');
+            var rowHeights = model.RowDefinitions.Replace('-', ' ').Split(' ');
+            var columnWidths = model.ColumnDefinitions.Replace('-', ' ').Split(' ');
             Table = MainGrid;
 
-            CreateTable(model.Cells, test, test1);
+            CreateTable(model.Cells, rowHeights, columnWidths);
         }
         #endregion
 

@@ -191,12 +191,12 @@ namespace PdfCreator.Services.Creation
                 DrawPage drawPage = new DrawPage(page.CurrentPage);
                 await page.Navigation.PushAsync(drawPage);
 
-                CustomDrawView croppedImage = await drawPage.GetDraw();
+                CustomDrawView drawView = await drawPage.GetDraw();
 
-                if (croppedImage == null)
+                if (drawView == null)
                     return;
 
-                page.AddView(croppedImage);
+                page.AddView(drawView);
             }
             catch (Exception ex)
             {
@@ -239,12 +239,12 @@ namespace PdfCreator.Services.Creation
                 QrCodePage qrPage = new QrCodePage(page.CurrentPage);
                 await page.Navigation.PushAsync(qrPage);
 
-                CustomQrView croppedImage = await qrPage.GetQrcode();
+                CustomQrView qrView = await qrPage.GetQrcode();
 
-                if (croppedImage == null)
+                if (qrView == null)
                     return;
 
-                page.AddView(croppedImage);
+                page.AddView(qrView);
             }
             catch (Exception ex)
             {

@@ -34,8 +34,8 @@ namespace PdfCreator.Pages.ContentViews.Dialogs
                 // Picker items must be KeyValuePair<string, PdfConformanceLevel>; with no
                 // selection or another item type the cast throws and the preset defaults are
                 // returned instead of the user's choices.
-                var temp = (KeyValuePair<string, Syncfusion.Pdf.PdfConformanceLevel>)this.conformancePdfPicker.SelectedItem;
-                var conformancePdfLevel = temp.Value;
+                var selectedConformance = (KeyValuePair<string, Syncfusion.Pdf.PdfConformanceLevel>)this.conformancePdfPicker.SelectedItem;
+                var conformancePdfLevel = selectedConformance.Value;
                 return new PresentationToPdfConverterSettings
                 {
                     // specify tge PDF conformance level
@@ -76,10 +76,10 @@ namespace PdfCreator.Pages.ContentViews.Dialogs
             {
                 // Switches are InputTransparent, so a tap on the row lands here; the Switch must
                 // stay the first child of each row or the cast yields null and nothing toggles.
-                var temp = (((sender as HorizontalStackLayout)?.Children[0]) as Switch);
-                if (temp != null)
+                var switchChild = (((sender as HorizontalStackLayout)?.Children[0]) as Switch);
+                if (switchChild != null)
                 {
-                    temp.IsToggled = !temp.IsToggled;
+                    switchChild.IsToggled = !switchChild.IsToggled;
                 }
             }
             catch { }

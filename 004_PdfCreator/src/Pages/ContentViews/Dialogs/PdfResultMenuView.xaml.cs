@@ -115,8 +115,8 @@ public partial class PdfResultMenuView : ContentView
 
             // Any extension the user typed is dropped and the stored one appended, e.g. "scan.png"
             // on a .jpg file becomes "scan.jpg".
-            var rn = Path.GetFileNameWithoutExtension(nameEntry.Text) + currentExtension;
-            var result = FileService.RenameResult(rn,file);
+            var newFileName = Path.GetFileNameWithoutExtension(nameEntry.Text) + currentExtension;
+            var result = FileService.RenameResult(newFileName,file);
 
             // A null result means the rename did not happen; the box is hidden and the view left
             // unchanged.
@@ -126,8 +126,8 @@ public partial class PdfResultMenuView : ContentView
                 return;
             }
 
-            nameEntry.Text = rn;
-            titleLabel.Text = rn;
+            nameEntry.Text = newFileName;
+            titleLabel.Text = newFileName;
             RenameBorder.IsVisible = false;
             nameEntry.IsEnabled = false;
             nameEntry.IsEnabled = true;

@@ -111,8 +111,8 @@ public partial class SelectMultiProjectView : Grid
 
     public async void GetPdfs()
     {
-        var d = await SqliteService.GetListAsync<DocumentModel>();
-        listView.ItemsSource = d.OrderByDescending(x => x.LastModified);
+        var documents = await SqliteService.GetListAsync<DocumentModel>();
+        listView.ItemsSource = documents.OrderByDescending(x => x.LastModified);
         loadingIndicator.IsRunning = false;
     }
 
@@ -136,8 +136,7 @@ public partial class SelectMultiProjectView : Grid
             Children.Add(pageView);
             pageViews.Add(pageView);
         }
-        var s = await DocumentService.PreviewDocument(document, pageViews);
-        return s;
+        return await DocumentService.PreviewDocument(document, pageViews);
     }
 
     private void RemoveViews()

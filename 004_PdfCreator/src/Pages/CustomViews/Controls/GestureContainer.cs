@@ -97,10 +97,10 @@ public class GestureContainer : ContentView
                 }
                 else if (movementList.Count >= 3)
                 {
-                    var true_ = movementList.Where(x => x == true).Count();
-                    var false_ = movementList.Where(x => x == false).Count();
+                    var zoomInCount = movementList.Where(x => x == true).Count();
+                    var zoomOutCount = movementList.Where(x => x == false).Count();
 
-                    if (true_ > false_)
+                    if (zoomInCount > zoomOutCount)
                     {
                         CurrentScale += 0.11;
                     }
