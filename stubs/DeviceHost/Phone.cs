@@ -408,7 +408,7 @@ public sealed class Phone
     {
         if (Window.Handler == null)
             Attach(Window, new HeadlessElementHandler());
-        foreach (var element in ((IVisualTreeElement)Window).GetVisualTreeDescendants().Concat(((IVisualTreeElement)Page).GetVisualTreeDescendants()))
+        foreach (var element in Window.GetVisualTreeDescendants().Concat(Page.GetVisualTreeDescendants()))
             if (element is (Microsoft.Maui.Controls.Page or View) and VisualElement { Handler: null })
                 Attach((IElement)element, new HeadlessViewHandler());
     }

@@ -56,7 +56,7 @@ public class PdfViewerAndResultsTests : AppTest
     static string Downloaded(string name) => Path.Combine(Device.Storage, "Download", name);
 
     static IEnumerable<T> Shown<T>(Element root) where T : VisualElement =>
-        ((IVisualTreeElement)root).GetVisualTreeDescendants().OfType<T>().Where(v => v.IsVisible && AncestorsShown(v));
+        root.GetVisualTreeDescendants().OfType<T>().Where(v => v.IsVisible && AncestorsShown(v));
 
     static bool AncestorsShown(Element element) => element.Parent is not VisualElement parent || parent.IsVisible && AncestorsShown(parent);
 

@@ -2,7 +2,6 @@ using Microsoft.Maui.Graphics;
 using PdfCreator.Services;
 using SQLite;
 using System.Collections.ObjectModel;
-using System.Linq.Expressions;
 
 namespace PdfCreator.Models.UI;
 public class LineModel
@@ -21,7 +20,7 @@ public class LineModel
 	/// </summary>
 	public async Task<ObservableCollection<PointF>> GetPoints()
 	{
-		Points = await SqliteService.GetListAsync<PointModel>((Expression<Func<PointModel, bool>>)(x => x.LineId == this.LineId));
+		Points = await SqliteService.GetListAsync<PointModel>(x => x.LineId == this.LineId);
 		var array = new ObservableCollection<PointF>();
 		foreach (PointModel item in Points)
 		{

@@ -23,7 +23,7 @@ public partial class RotationEditorView : Grid, IEditorView
 			// Rounds to whole degrees, so dragging to 44.6 applies and shows 45.
 			var newValue = Math.Round(e.NewValue);
 
-			currentView.Set((double)newValue, EditorAction.Rotate);
+			currentView.Set(newValue, EditorAction.Rotate);
 
 			FontSizeEntry.Text = newValue.ToString();
 		}

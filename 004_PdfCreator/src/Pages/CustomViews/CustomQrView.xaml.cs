@@ -279,8 +279,8 @@ public partial class CustomQrView : Grid, IPdfView
     {
         return property switch
         {
-            DoubleProperty.ViewRotation => (double)Rotation,
-            _ => (double)Rotation,
+            DoubleProperty.ViewRotation => Rotation,
+            _ => Rotation,
         };
     }
     public void Set(double value, EditorAction action)

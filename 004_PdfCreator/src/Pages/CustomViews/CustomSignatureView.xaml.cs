@@ -282,7 +282,7 @@ public partial class CustomSignatureView : Grid, Helpers.Interfaces.IPdfView
 
         // The control gets height over width, the inverse of Ratio, so it can work out a height
         // from a given width.
-        dimensions.Ratio = (double)MainImage.Height / MainImage.Width;
+        dimensions.Ratio = MainImage.Height / MainImage.Width;
         dimensions.IsVisible = !dimensions.IsVisible;
         IsDimensionsEnabled = !IsDimensionsEnabled;
     }
@@ -295,7 +295,7 @@ public partial class CustomSignatureView : Grid, Helpers.Interfaces.IPdfView
             Children.Add(dimensions);
         }
 
-        dimensions.Ratio = (double)MainImage.Height / MainImage.Width;
+        dimensions.Ratio = MainImage.Height / MainImage.Width;
         dimensions.IsVisible = visible;
         IsDimensionsEnabled = visible;
     }

@@ -1,5 +1,4 @@
 #pragma warning disable
-using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Maui.Controls;
 using PdfCreator.Helpers.Pdfs;
@@ -14,10 +13,10 @@ public partial class AdvancedOptionsWord : global::Microsoft.Maui.Controls.Grid
     public AdvancedOptionsWord()
     {
         InitializeComponent();
-        conformancePdfPicker.ItemsSource = (IList)AdvancedOptionHelper.ConformanceLevel;
-        chartImageFormat.ItemsSource = (IList)AdvancedOptionHelper.Word_ExportImageFormats;
-        chartScalingMode.ItemsSource = (IList)AdvancedOptionHelper.Word_ScalingModes;
-        exportBookmarks.ItemsSource = (IList)AdvancedOptionHelper.Word_ExportBookMarks;
+        conformancePdfPicker.ItemsSource = AdvancedOptionHelper.ConformanceLevel;
+        chartImageFormat.ItemsSource = AdvancedOptionHelper.Word_ExportImageFormats;
+        chartScalingMode.ItemsSource = AdvancedOptionHelper.Word_ScalingModes;
+        exportBookmarks.ItemsSource = AdvancedOptionHelper.Word_ExportBookMarks;
         // Selecting the first item up front keeps SelectedItem from being null when the options
         // are read.
         conformancePdfPicker.SelectedIndex = 0;
