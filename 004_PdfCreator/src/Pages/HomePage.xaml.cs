@@ -239,9 +239,7 @@ public partial class HomePage : BasePage
 
         try
         {
-            object model = view.BindingContext;
-
-            if (model is not DocumentModel docModel)
+            if (view.BindingContext is not DocumentModel docModel)
                 return;
 
             StartLoading("");

@@ -290,7 +290,6 @@ namespace PdfCreator.Services
 			{
 				await SqliteService.InsertAsync(newFontModel);
 			}
-			var cacheFolderPath = FilePathService.GetCache();
 			if (!File.Exists(fontPath))
 			{
 				File.Copy(cachePath, fontPath);
@@ -337,10 +336,7 @@ namespace PdfCreator.Services
 			// name must match the project's folder path and file name exactly, or null is
 			// returned.
 			var assembly = typeof(CreationPage).GetTypeInfo().Assembly;
-			var path = "PdfCreator.Resources.Pdf.";
-			string resourceID = path + $"NotoSans-Regular.ttf";
-
-			return assembly.GetManifestResourceStream(resourceID);
+			return assembly.GetManifestResourceStream("PdfCreator.Resources.Pdf.NotoSans-Regular.ttf");
 		}
 
 		public static async Task UpdateFontFamiliesInDatabaseAsync()

@@ -31,9 +31,7 @@ public static class HttpClientService
             }
 
             var responseAsString = await response.Content.ReadAsStringAsync();
-            var result = JsonConvert.DeserializeObject<ResultType>(responseAsString);
-
-            return result;
+            return JsonConvert.DeserializeObject<ResultType>(responseAsString);
         }
         catch (Exception ex)
         {
@@ -46,9 +44,7 @@ public static class HttpClientService
     {
         try
         {
-            var response = await httpClient.GetByteArrayAsync(Route(endpoint));
-
-            return response;
+            return await httpClient.GetByteArrayAsync(Route(endpoint));
         }
         catch (Exception ex)
         {
@@ -61,9 +57,7 @@ public static class HttpClientService
     {
         try
         {
-            var response = await httpClient.GetStringAsync(Route(endpoint));
-
-            return response;
+            return await httpClient.GetStringAsync(Route(endpoint));
         }
         catch
         {

@@ -528,24 +528,22 @@ public partial class CustomLabelView : IPdfView
 
     public string Get(StringProperty property)
     {
-        string value = property switch
+        return property switch
         {
             StringProperty.Text => this.LabelText.Text,
             StringProperty.FontFamily => this.Label.FontFamily,
             _ => string.Empty
         };
-        return value;
     }
     
     public double Get(DoubleProperty property)
     {
-        double value = property switch
+        return property switch
         {
             DoubleProperty.ViewFontSize => this.LabelText.FontSize,
             DoubleProperty.ViewRotation => this.Rotation,
             _ => this.LabelText.FontSize,
         };
-        return value;
     }
 
     public void Set(string value,EditorAction action)
