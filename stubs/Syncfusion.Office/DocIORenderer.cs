@@ -78,7 +78,7 @@ namespace Syncfusion.DocIORenderer
         private const float CellPadding = 4;
         private readonly MainDocumentPart _main;
         private readonly DocIORendererSettings _settings;
-        private readonly PdfPen _border = new(Color.FromArgb(255, 0, 0, 0), 0.5f);
+        private readonly PdfPen _border = new(OfficeFonts.Black, 0.5f);
         private PdfDocument _pdf;
         private PdfGraphics _g;
         private float _left, _top, _width, _bottom, _y;
@@ -95,8 +95,8 @@ namespace Syncfusion.DocIORenderer
             var section = body.Elements<SectionProperties>().LastOrDefault();
             var size = section?.GetFirstChild<PageSize>();
             var margin = section?.GetFirstChild<PageMargin>();
-            float pageWidth = size?.Width != null ? size.Width.Value / 20f : 595;
-            float pageHeight = size?.Height != null ? size.Height.Value / 20f : 842;
+            float pageWidth = size?.Width != null ? size.Width.Value / 20f : PdfPageSize.A4.Width;
+            float pageHeight = size?.Height != null ? size.Height.Value / 20f : PdfPageSize.A4.Height;
             _left = margin?.Left != null ? margin.Left.Value / 20f : 72;
             _top = margin?.Top != null ? Math.Abs(margin.Top.Value) / 20f : 72;
             _width = pageWidth - _left - (margin?.Right != null ? margin.Right.Value / 20f : 72);

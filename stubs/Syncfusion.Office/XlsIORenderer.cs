@@ -24,10 +24,10 @@ namespace Syncfusion.XlsIORenderer
             _pdf.PageSettings.Margins.All = 0;
             _g = null;
             var grid = new PdfPen(Color.FromArgb(255, 191, 191, 191), 0.25f);
-            var border = new PdfPen(Color.FromArgb(255, 0, 0, 0), 0.5f);
+            var border = new PdfPen(OfficeFonts.Black, 0.5f);
             foreach (var sheet in ((Workbook)workbook).Sheets.Where(s => s != null))
             {
-                var page = sheet.Landscape ? new SizeF(842, 595) : new SizeF(595, 842);
+                var page = sheet.Landscape ? new SizeF(PdfPageSize.A4.Height, PdfPageSize.A4.Width) : PdfPageSize.A4;
                 float width = page.Width - sheet.Margins[0] - sheet.Margins[2];
                 float height = page.Height - sheet.Margins[1] - sheet.Margins[3];
                 float sx = width / sheet.Widths.Sum(), sy = height / sheet.Heights.Sum();
@@ -81,7 +81,7 @@ namespace Syncfusion.XlsIORenderer
                 }
             }
             if (_g == null)
-                NewPage(new SizeF(595, 842), new float[] { 50, 54, 50, 54 });
+                NewPage(PdfPageSize.A4, new float[] { 50, 54, 50, 54 });
             return _pdf;
         }
 

@@ -14,8 +14,8 @@ internal class FileTypeIconConverter : IValueConverter
         if(value is FileType type)
             return type switch
             {
-                FileType.Pdf => "\uf1c1",
-                _ => "\uf1c5"
+                FileType.Pdf => Icons.FilePdf,
+                _ => Icons.FileImage
             };
         
         // Null or non-FileType input falls back to a plain cross.

@@ -18,7 +18,7 @@ public partial class PdfModeSelectionView : Grid
     {
         try
         {
-            SeePdfBorder.Stroke     = Color.FromArgb("#556D79");
+            SeePdfBorder.Stroke     = Color.FromArgb(App.PrimaryColor);
             EditPdfBorder.Stroke    = Colors.LightGray;
 
             SeePdfCheckBox.IsChecked    = true;
@@ -37,7 +37,7 @@ public partial class PdfModeSelectionView : Grid
         try
         {
             SeePdfBorder.Stroke     = Colors.LightGray;
-            EditPdfBorder.Stroke    = Color.FromArgb("#556D79");
+            EditPdfBorder.Stroke    = Color.FromArgb(App.PrimaryColor);
 
             SeePdfCheckBox.IsChecked    = false;
             EditPdfCheckbox.IsChecked   = true;

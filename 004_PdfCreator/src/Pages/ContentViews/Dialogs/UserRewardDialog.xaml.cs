@@ -203,10 +203,10 @@ public partial class UserRewardDialog : ContentView
                 showingText.IsVisible = true;
                 showingIcon.IsVisible = true;
                 showingText.Text = "+1";
-                showingIcon.Text = "\uF1C1";
+                showingIcon.Text = Icons.FilePdf;
                 
-                showingText.TextColor = Color.FromArgb("#E74C3C");
-                showingIcon.TextColor = Color.FromArgb("#E74C3C");
+                showingText.TextColor = Color.FromArgb(App.SecondaryColor);
+                showingIcon.TextColor = Color.FromArgb(App.SecondaryColor);
                 showingStack.IsVisible = true;
             }
                 break;
@@ -228,8 +228,8 @@ public partial class UserRewardDialog : ContentView
 
                 showingText.IsVisible = false;
                 showingIcon.IsVisible = false;
-                showingText.TextColor = Color.FromArgb("#E74C3C");
-                showingIcon.TextColor = Color.FromArgb("#E74C3C");
+                showingText.TextColor = Color.FromArgb(App.SecondaryColor);
+                showingIcon.TextColor = Color.FromArgb(App.SecondaryColor);
                 showingStack.IsVisible = true;
             }
                 break;
