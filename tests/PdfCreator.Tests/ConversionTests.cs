@@ -15,7 +15,7 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace PdfCreator.Tests;
 
-// Jobs 8-10: files to PDF, HTML or a web page to PDF, PDF to images; each run from the conversions page.
+// Files to PDF, HTML or a web page to PDF, PDF to images; each run from the conversions page.
 [MainThread]
 public class ConversionTests : AppTest
 {

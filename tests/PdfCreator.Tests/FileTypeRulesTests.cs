@@ -4,7 +4,7 @@ using Xunit;
 
 namespace PdfCreator.Tests;
 
-// The "all files to PDF" job picks its converter from the file's type.
+// The "all files to PDF" conversion picks its converter from the file's type.
 public class FileTypeRulesTests
 {
     [Theory]

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace PdfCreator.Tests;
 
-// Jobs 17 and 18: the base fonts of the first online start, the font editor, and web images, all served by
+// The base fonts of the first online start, the font editor, and web images, all served by
 // the web-services stand-in the test host starts.
 [MainThread]
 public class FontsAndWebImagesTests : AppTest

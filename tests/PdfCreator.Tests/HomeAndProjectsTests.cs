@@ -255,7 +255,7 @@ public class HomeAndProjectsTests : AppTest
         if (Device.Screen.Contains("For non-Latin texts"))
             Device.Tap("[button] OK");
         Device.Phone.Back();
-        var name = $"Job6 {Guid.NewGuid():N}"[..12];
+        var name = $"List {Guid.NewGuid():N}"[..12];
         try
         {
             Wait(FileService.RenameDocument(name + ".pdf", document));

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace PdfCreator.Tests;
 
-// The layout editor (jobs 4 and 5): elements added through the page's menu, saved as rows, printed into the PDF.
+// The layout editor: elements added through the page's menu, saved as rows, printed into the PDF.
 [MainThread]
 public class LayoutEditorTests : AppTest
 {
