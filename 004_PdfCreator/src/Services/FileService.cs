@@ -202,7 +202,7 @@ public static class FileService
     /// Lists files from the MediaStore whose MIME type matches the requested kind; it runs
     /// synchronously despite its name. Any failure gives the results gathered so far.
     /// </summary>
-    public static List<ExternalFileModel> GetFilesAsync(FileType fileType)
+    public static List<ExternalFileModel> GetFiles(FileType fileType)
     {
         var result = new List<ExternalFileModel>();
 
@@ -210,28 +210,28 @@ public static class FileService
         {
             var projection = new[] { MediaStore.IMediaColumns.Data, MediaStore.IMediaColumns.Size, MediaStore.Files.FileColumns.DateModified };
 
-            string[] extensions;
+            string[] mimeTypes;
             string selection;
 
             switch (fileType)
             {
                 case FileType.Word:
                     // The number of "?" placeholders must match the number of MIME strings in
-                    // extensions, or the query fails.
+                    // mimeTypes, or the query fails.
                     selection = MediaStore.Files.FileColumns.MimeType + " IN (?,?)";
-                    extensions = ["application/msword", "application/vnd.openxmlformats-officedocument.wordprocessingml.document"];
+                    mimeTypes = ["application/msword", "application/vnd.openxmlformats-officedocument.wordprocessingml.document"];
                     break;
                 case FileType.Excel:
                     selection = MediaStore.Files.FileColumns.MimeType + " IN (?,?)";
-                    extensions = ["application/vnd.ms-excel", "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"];
+                    mimeTypes = ["application/vnd.ms-excel", "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"];
                     break;
                 case FileType.PowerPoint:
                     selection = MediaStore.Files.FileColumns.MimeType + "=?";
-                    extensions = ["application/vnd.openxmlformats-officedocument.presentationml.presentation"];
+                    mimeTypes = ["application/vnd.openxmlformats-officedocument.presentationml.presentation"];
                     break;
                 case FileType.Pdf:
                     selection = MediaStore.Files.FileColumns.MimeType + " IN (?,?)";
-                    extensions =
+                    mimeTypes =
                     [
                         "application/pdf",
                         "application/x-pdf"
@@ -239,7 +239,7 @@ public static class FileService
                     break;
                 default:
                     selection = MediaStore.Files.FileColumns.MimeType + " IN (?,?,?,?,?)";
-                    extensions =
+                    mimeTypes =
                     [
                         "application/msword",
                         "application/vnd.openxmlformats-officedocument.wordprocessingml.document",
@@ -257,7 +257,7 @@ public static class FileService
             contentUri,
             projection,
             selection,
-             extensions,
+             mimeTypes,
             null);
 
             if (cursor is null)

@@ -100,7 +100,7 @@ namespace PdfCreator.Services
 				// These file names contain spaces ("Noto Sans Thin.ttf") and differ from the
 				// family + type names used elsewhere ("Noto SansThin.ttf"), so the same weight can
 				// be stored twice under different names.
-				var fontDictionary = new List<FontTransiction>
+				var baseFonts = new List<FontTransiction>
 				{
 					new FontTransiction("Noto Sans Thin.ttf", "https://fonts.gstatic.com/s/notosans/v38/o-0mIpQlx3QUlC5A4PNB6Ryti20_6n1iPHjcz6L1SoM-jCpoiyD9At9d41P6zHtY.ttf"),
 					new FontTransiction("Noto Sans Light.ttf", "https://fonts.gstatic.com/s/notosans/v38/o-0mIpQlx3QUlC5A4PNB6Ryti20_6n1iPHjcz6L1SoM-jCpoiyCjA99d41P6zHtY.ttf"),
@@ -109,9 +109,9 @@ namespace PdfCreator.Services
 					new FontTransiction("Noto Sans Bold.ttf", "https://fonts.gstatic.com/s/notosans/v38/o-0mIpQlx3QUlC5A4PNB6Ryti20_6n1iPHjcz6L1SoM-jCpoiyAaBN9d41P6zHtY.ttf")
 				};
 				// Adds language-specific fonts chosen by LanguageHelper to the base set.
-				fontDictionary.AddRange(await LanguageHelper.DownloadFontForLanguage());
+				baseFonts.AddRange(await LanguageHelper.DownloadFontForLanguage());
 
-				foreach (var fontTransiction in fontDictionary)
+				foreach (var fontTransiction in baseFonts)
 				{
 					try
 					{

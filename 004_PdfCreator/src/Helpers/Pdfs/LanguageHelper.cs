@@ -165,7 +165,7 @@ public static class LanguageHelper
             // Takes the third '+' part as the script word for the file name, e.g.
             // "Noto+Sans+Arabic" gives "Arabic". A name such as "Noto+Sans+SC" still yields "SC".
             notoFont = notoFont.Split('+')[2];
-            Dictionary<int, string> fontUrls = new Dictionary<int, string>
+            Dictionary<int, string> weightNames = new Dictionary<int, string>
             {
                 { 100, "Thin" },
                 { 300, "Light" },
@@ -197,11 +197,11 @@ public static class LanguageHelper
             }
             // Iterates the name table rather than the matches, so weights the CSS did not provide
             // are skipped instead of failing.
-            foreach (var fontWeight in fontUrls.Keys)
+            foreach (var fontWeight in weightNames.Keys)
             {
                 if (fontUrlsWithRealLinks.TryGetValue(fontWeight, out string ttfUrl))
                 {
-                    fontList.Add(new FontTransiction($"Noto Sans {notoFont} {fontUrls[fontWeight]}.ttf", ttfUrl));
+                    fontList.Add(new FontTransiction($"Noto Sans {notoFont} {weightNames[fontWeight]}.ttf", ttfUrl));
                 }
             }
         }

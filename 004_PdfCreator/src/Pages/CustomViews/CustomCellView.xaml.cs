@@ -37,15 +37,15 @@ public partial class CustomCellView : Border, IPdfView
     public CustomTableView Table;
     private bool needWrite;
 
-    public CustomCellView(int totRow, int totCol, CustomTableView table)
+    public CustomCellView(int row, int column, CustomTableView table)
     {
         InitializeComponent();
 
         ModelId = AppSettings.GetUniqueId();
         Table = table;
         TableId = table.TableId;
-        PdfRow = totRow;
-        PdfCol = totCol;
+        PdfRow = row;
+        PdfCol = column;
         RowSpan = 1;
         ColSpan = 1;
         ZIndex = 2;

@@ -136,20 +136,20 @@ public partial class EditImagePage : BasePage, IImagePage
 			}
 			
 			StartLoading("");
-			FileModel fileModel;
+			FileModel resizedImage;
 			using (var imageStream = await imageEditor.GetImageStream())
 			{
 				// Resizing runs off the UI thread and writes a new file in the cache, leaving the
 				// original file path unchanged.
-				fileModel = await Task.Run(() => ImageHelper.Resize(this.fileModel.FilePath, 
+				resizedImage = await Task.Run(() => ImageHelper.Resize(this.fileModel.FilePath, 
 					imageStream, imageEditor.OriginalImageSize, FileDirectory.Cache));
 				
 				// A null result leaves the page open, and finally still clears the loading state.
-				if (fileModel == null)
+				if (resizedImage == null)
 				{
 					return;
 				}
-				page.UpdateView(new ObservableFileModel(this.fileModel) { FilePath = fileModel.FilePath });
+				page.UpdateView(new ObservableFileModel(this.fileModel) { FilePath = resizedImage.FilePath });
 		
 				await Navigation.PopAsync();
 			}

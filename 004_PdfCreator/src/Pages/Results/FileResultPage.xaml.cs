@@ -28,12 +28,12 @@ public partial class FileResultPage : BasePage, IUpdatablePage
     ConversionCompletedView? conversionView;
     readonly SemaphoreSlim semaphore;
 
-    public FileResultPage(ConversionResult fileResult)
+    public FileResultPage(ConversionResult conversionResult)
     {
         this.InitializeComponent();
-        this.fileResult = fileResult.FileResult;
-        this.conversionType = fileResult.ConversionType;
-        this.conversionResult = fileResult;
+        this.fileResult = conversionResult.FileResult;
+        this.conversionType = conversionResult.ConversionType;
+        this.conversionResult = conversionResult;
         nameLabel.Text = this.fileResult.FileName;
         nameEntry.Text = this.fileResult.FileName;
         // One permit shared by open, share, download and home, so a second tap while any of them

@@ -13,7 +13,7 @@ namespace PdfCreator.Pages.Selection;
 
 public partial class FilePickerPage : BasePage, ISingleSelectablePage
 {
-    private string fileName = string.Empty;
+    private string searchText = string.Empty;
     private List<ExternalFileModel>? allFiles;
 
     private readonly PdfActionMode actionMode;
@@ -114,7 +114,7 @@ public partial class FilePickerPage : BasePage, ISingleSelectablePage
 
     private void SearchTextChanged(object sender, TextChangedEventArgs e)
     {
-        fileName = e.NewTextValue;
+        searchText = e.NewTextValue;
         this.Filter();
     }
 
@@ -149,7 +149,7 @@ public partial class FilePickerPage : BasePage, ISingleSelectablePage
             await Task.Delay(160);
 
             // Filter works on this cached list, so typing does not scan storage again.
-            this.allFiles = FileService.GetFilesAsync(FileType.Pdf);
+            this.allFiles = FileService.GetFiles(FileType.Pdf);
             this.Filter();
         }
         catch (Exception ex)
@@ -166,7 +166,7 @@ public partial class FilePickerPage : BasePage, ISingleSelectablePage
     {
         // An empty search text matches every file; newest files come first.
         var files = allFiles?
-            .Where(x => x.FileName.Contains(fileName, StringComparison.OrdinalIgnoreCase))
+            .Where(x => x.FileName.Contains(searchText, StringComparison.OrdinalIgnoreCase))
             .OrderByDescending(x => x.TimeStampUnix)
             .ToList();
 

@@ -14,7 +14,7 @@ namespace PdfCreator.Pages.Selection;
 public partial class FilesPickerPage : BasePage
 {
     private List<ExternalFileModel> allFiles;
-    private string fileName = string.Empty;
+    private string searchText = string.Empty;
 
     FileType fileType;
 
@@ -144,7 +144,7 @@ public partial class FilesPickerPage : BasePage
         // hidden.
         searchEntry.IsEnabled = false;
         searchEntry.IsEnabled = true;
-        // Clearing the text raises SearchTextChanged, which resets fileName and refilters to the
+        // Clearing the text raises SearchTextChanged, which resets searchText and refilters to the
         // full list.
         searchEntry.Text = string.Empty;
 
@@ -153,7 +153,7 @@ public partial class FilesPickerPage : BasePage
 
     void SearchTextChanged(object sender, TextChangedEventArgs e)
     {
-        fileName = e.NewTextValue;
+        searchText = e.NewTextValue;
         Filter();
     }
 
@@ -196,7 +196,7 @@ public partial class FilesPickerPage : BasePage
 
             await Task.Delay(160);
 
-            allFiles = FileService.GetFilesAsync(fileType);
+            allFiles = FileService.GetFiles(fileType);
 
             Filter();
         }
@@ -211,7 +211,7 @@ public partial class FilesPickerPage : BasePage
     }
 
     /// <summary>
-    /// Matches on file name ignoring case, newest first; an empty fileName matches every file.
+    /// Matches on file name ignoring case, newest first; an empty searchText matches every file.
     /// </summary>
     public void Filter()
     {
@@ -219,7 +219,7 @@ public partial class FilesPickerPage : BasePage
             return;
 
         var list = allFiles
-                   .Where(x => x.FileName.Contains(fileName, StringComparison.OrdinalIgnoreCase))
+                   .Where(x => x.FileName.Contains(searchText, StringComparison.OrdinalIgnoreCase))
                    .OrderByDescending(x => x.TimeStampUnix)
                    .ToList();
 
