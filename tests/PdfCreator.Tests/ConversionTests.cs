@@ -56,7 +56,7 @@ public class ConversionTests : AppTest
 
     static string Toast(Action action)
     {
-        var before = Device.Output.ToString().Length;
+        var before = Device.Mark;
         action();
         string Shown() => Regex.Match(Device.Output.ToString()[before..], @"\[toast\] (.*)").Groups[1].Value;
         Until(() => Shown().Length > 0, "toast");

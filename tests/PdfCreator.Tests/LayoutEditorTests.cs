@@ -445,7 +445,7 @@ public class LayoutEditorTests : AppTest
     // The app prints after a short pause: the phone runs until the share (or an error) shows.
     static string Share(CreationPage page)
     {
-        var before = Device.Output.ToString().Length;
+        var before = Device.Mark;
         Upper(page, 2);
         Device.Until(() => Device.Output.ToString()[before..].Contains('['));
         var shared = Regex.Match(Device.Output.ToString()[before..], @"\[share\] (.*\.pdf)");

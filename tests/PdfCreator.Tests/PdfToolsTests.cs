@@ -96,10 +96,10 @@ public class PdfToolsTests : AppTest
         Device.Tap("From the device");
         Pick("tools-merge-alone.pdf");
         Select();
-        var output = Device.Output.ToString().Length;
+        var mark = Device.Mark;
         Device.Tap("[button] Merge PDF");
 
-        Assert.Contains("Select at least two", Device.Since(output), StringComparison.OrdinalIgnoreCase);
+        Assert.Contains("Select at least two", Device.Since(mark), StringComparison.OrdinalIgnoreCase);
         Assert.Equal("Merge PDF", Device.Page.Title);
         Device.Home();
     }
@@ -138,10 +138,10 @@ public class PdfToolsTests : AppTest
         Pdf("tools-split-one.pdf", "O", 1);
         Pdf("tools-split-three.pdf", "T", 3);
         Open("Split PDF");
-        var output = Device.Output.ToString().Length;
+        var mark = Device.Mark;
         Device.Tap("Select PDF");
         Pick("tools-split-one.pdf");
-        Assert.Contains("The document has one page", Device.Since(output));
+        Assert.Contains("The document has one page", Device.Since(mark));
         Assert.DoesNotContain("Select split type", Device.Screen);
 
         Device.Tap("Select PDF");
@@ -150,27 +150,27 @@ public class PdfToolsTests : AppTest
         Device.Tap("In two parts");
         foreach (var (page, error) in new[] { ("3", "Page out of order"), ("0", "Number must be greater than 0"), ("x", "Values in page must be numbers") })
         {
-            output = Device.Output.ToString().Length;
+            mark = Device.Mark;
             Device.Type("[entry]", page);
             Device.Tap("〉");
-            Assert.Contains("[toast] " + error, Device.Since(output));
+            Assert.Contains("[toast] " + error, Device.Since(mark));
             Assert.Contains("Select split type", Device.Screen);
         }
 
         Device.Tap("Ranges");
-        output = Device.Output.ToString().Length;
+        mark = Device.Mark;
         Device.Tap("〉");
-        Assert.Contains("No range entered", Device.Since(output));
+        Assert.Contains("No range entered", Device.Since(mark));
         foreach (var (from, to, error) in new[] { ("1", "2", null), ("1", "2", "unique"), ("2", "3", "overlap"), ("3", "4", "outside the document"), ("3", "2", "ranges are invalid"), ("0", "3", "must be positive") })
         {
-            output = Device.Output.ToString().Length;
+            mark = Device.Mark;
             Device.Type("(From)", from);
             Device.Type("(To)", to);
             Device.Tap("[button] +");
             if (error == null)
-                Assert.DoesNotContain("[toast]", Device.Since(output));
+                Assert.DoesNotContain("[toast]", Device.Since(mark));
             else
-                Assert.Contains(error, Device.Since(output), StringComparison.OrdinalIgnoreCase);
+                Assert.Contains(error, Device.Since(mark), StringComparison.OrdinalIgnoreCase);
         }
         Device.Home();
     }
@@ -208,10 +208,10 @@ public class PdfToolsTests : AppTest
         Device.Tap("From the device");
         Pick("tools-compress-locked.pdf");
         Select();
-        var output = Device.Output.ToString().Length;
+        var mark = Device.Mark;
         Device.Tap("[button] Compress PDF");
         Device.Tap("Confirm");
-        Assert.Contains("Something went wrong", Device.Since(output));
+        Assert.Contains("Something went wrong", Device.Since(mark));
         Assert.Equal("Compress PDF", Device.Page.Title);
 
         Device.Tap("From the device");
@@ -232,13 +232,13 @@ public class PdfToolsTests : AppTest
         Open("Add password");
         Device.Tap("Select PDF");
         Pick("tools-lock.pdf");
-        var output = Device.Output.ToString().Length;
+        var mark = Device.Mark;
         Device.Tap("[button] Add password");
-        Assert.Contains("Fill in both password fields", Device.Since(output));
+        Assert.Contains("Fill in both password fields", Device.Since(mark));
         Device.Type("(Write a password)", "secret");
         Device.Type("(Repeat password)", "secreT");
         Device.Tap("[button] Add password");
-        Assert.Contains("The passwords do not match", Device.Since(output));
+        Assert.Contains("The passwords do not match", Device.Since(mark));
         Assert.False(File.Exists(Cached("tools-lock_Locked.pdf")));
 
         Device.Type("(Repeat password)", "secret");
@@ -259,17 +259,17 @@ public class PdfToolsTests : AppTest
         Pdf("tools-unlock-plain.pdf", "P", 1);
         Pdf("tools-unlock.pdf", "U", 2, password: "right");
         Open("Remove password");
-        var output = Device.Output.ToString().Length;
+        var mark = Device.Mark;
         Device.Tap("From the device");
         Pick("tools-unlock-plain.pdf");
-        Assert.Contains("not password-protected", Device.Since(output));
+        Assert.Contains("not password-protected", Device.Since(mark));
         Assert.Contains("[button] Remove password (disabled)", Device.Screen);
 
         Device.Tap("From the device");
         Pick("tools-unlock.pdf");
         Device.Type("(Write the password)", "wrong");
         Device.Tap("[button] Remove password");
-        Assert.Contains("The password is not correct", Device.Since(output));
+        Assert.Contains("The password is not correct", Device.Since(mark));
         Assert.False(File.Exists(Cached("tools-unlock_Unlocked.pdf")));
 
         Device.Type("(Write the password)", "right");
