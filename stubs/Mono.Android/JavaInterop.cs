@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android: the Java.Interop surface that the generated bindings in 002/003 call.
+// Stand-in for Mono.Android: the Java.Interop surface that the generated bindings in ComAmazonDevice and ComFenmevelPurchases call.
 // Nothing here talks to a JVM: every call that would cross into Java throws NotSupportedException.
 #nullable enable
 using System;

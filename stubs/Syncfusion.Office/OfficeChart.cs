@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion.OfficeChart: the chart image options the Word dialog and 001 set; no chart is drawn here.
+// Stand-in for Syncfusion.OfficeChart: the chart image options the Word dialog and the Syncfusion/src files set; no chart is drawn here.
 namespace Syncfusion.OfficeChart
 {
     public enum ExportImageFormat

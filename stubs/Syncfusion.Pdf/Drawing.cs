@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion.Drawing (Color, PointF, SizeF, RectangleF) as the app and the 001 files use them.
+// Stand-in for Syncfusion.Drawing (Color, PointF, SizeF, RectangleF) as the app and the Syncfusion/src files use them.
 namespace Syncfusion.Drawing
 {
     public struct Color

@@ -1,4 +1,4 @@
-// Stand-in for the part of Syncfusion.Drawing that only the 001 files use: fonts, string formats and matrices.
+// Stand-in for the part of Syncfusion.Drawing that only the Syncfusion/src files use: fonts, string formats and matrices.
 using System;
 using SkiaSharp;
 

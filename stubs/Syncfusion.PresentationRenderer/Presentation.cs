@@ -236,7 +236,7 @@ namespace Syncfusion.Presentation
 
 namespace Syncfusion.Presentation.Charts
 {
-    /// <summary>No chart is read from the file; this type stands where 001 expects one.</summary>
+    /// <summary>No chart is read from the file; this type stands where the Syncfusion/src files expect one.</summary>
     public class PresentationChart : IPresentationChart, Syncfusion.OfficeChart.IOfficeChart
     {
         internal Syncfusion.OfficeChart.IOfficeChart GetChartImpl() => this;

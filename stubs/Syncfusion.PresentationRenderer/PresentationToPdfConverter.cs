@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion.PresentationRenderer's PDF conversion: one page per slide, each slide drawn by 001's PresentationRenderer.ConvertToImage.
+// Stand-in for Syncfusion.PresentationRenderer's PDF conversion: one page per slide, each slide drawn by the Syncfusion/src PresentationRenderer.ConvertToImage.
 using Syncfusion.Drawing;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;

@@ -1,4 +1,4 @@
-// Stand-in for the part of Syncfusion.Presentation.Rendering that 001 uses: the rest of ShapePath, callout formula values, fallback fonts.
+// Stand-in for the part of Syncfusion.Presentation.Rendering that the Syncfusion/src files use: the rest of ShapePath, callout formula values, fallback fonts.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

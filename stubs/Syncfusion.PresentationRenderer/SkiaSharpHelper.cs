@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion.Drawing.SkiaSharpHelper: paths, text measuring and font faces over SkiaSharp, as the 001 files use them.
+// Stand-in for Syncfusion.Drawing.SkiaSharpHelper: paths, text measuring and font faces over SkiaSharp, as the Syncfusion/src files use them.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion.Presentation.SlideToImageConverter: paints a slide's fills, pictures and text boxes with SkiaSharp, measuring text through 001's helper.
+// Stand-in for Syncfusion.Presentation.SlideToImageConverter: paints a slide's fills, pictures and text boxes with SkiaSharp, measuring text through the Syncfusion/src helper.
 using System.IO;
 using SkiaSharp;
 using Syncfusion.Drawing;
