@@ -58,7 +58,7 @@ public class ConversionTests : AppTest
     {
         var before = Device.Mark;
         action();
-        string Shown() => Regex.Match(Device.Output.ToString()[before..], @"\[toast\] (.*)").Groups[1].Value;
+        string Shown() => Regex.Match(Device.Since(before), @"\[toast\] (.*)").Groups[1].Value;
         Until(() => Shown().Length > 0, "toast");
         return Shown();
     }

@@ -112,6 +112,24 @@ public abstract class AppTest : IDisposable
         foreach (var project in Projects().Where(d => !before.Contains(d.DocumentId)))
             Task.Run(project.Delete).Wait();
     }
+
+    // The creation page's upper menu icon buttons: back, preview, share, download.
+    protected static void Upper(PdfCreator.Pages.CreationPage page, int index)
+    {
+        ((IButton)page.FindByName<Grid>("UpperMenu").Children.OfType<Button>().ElementAt(index)).Clicked();
+        Device.Phone.Pump();
+    }
+
+    // The app prints after a short pause: the phone runs until the share (or an error) shows; the shared PDF's path.
+    protected static string Share(PdfCreator.Pages.CreationPage page)
+    {
+        var mark = Device.Mark;
+        Upper(page, 2);
+        Device.Until(() => Device.Since(mark).Contains('['));
+        var shared = Regex.Match(Device.Since(mark), @"\[share\] (.*\.pdf)");
+        Assert.True(shared.Success, Device.Since(mark));
+        return shared.Groups[1].Value.Trim();
+    }
 }
 
 // A test runs as the app's code does, on the phone's main thread: the app's awaits come back to its loop, which runs

@@ -435,24 +435,6 @@ public class LayoutEditorTests : AppTest
         return rows.Result;
     }
 
-    // The upper menu's icon buttons: back, preview, share, download.
-    static void Upper(CreationPage page, int index)
-    {
-        ((IButton)page.FindByName<Grid>("UpperMenu").Children.OfType<Button>().ElementAt(index)).Clicked();
-        Device.Phone.Pump();
-    }
-
-    // The app prints after a short pause: the phone runs until the share (or an error) shows.
-    static string Share(CreationPage page)
-    {
-        var before = Device.Mark;
-        Upper(page, 2);
-        Device.Until(() => Device.Output.ToString()[before..].Contains('['));
-        var shared = Regex.Match(Device.Output.ToString()[before..], @"\[share\] (.*\.pdf)");
-        Assert.True(shared.Success, Device.Output.ToString()[before..]);
-        return shared.Groups[1].Value.Trim();
-    }
-
     static byte[] Png(int width, int height)
     {
         using var bitmap = new SkiaSharp.SKBitmap(width, height);
