@@ -109,10 +109,9 @@ public partial class EditPdfPage : BasePage
             using (var fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 await PdfViewer.SaveDocumentAsync(fileStream);
-
-                await FileService.ShareFile(new FileModel(fileName, path));
             }
 
+            await FileService.ShareFile(new FileModel(fileName, path));
         }
         catch (Exception ex)
         {
@@ -143,9 +142,9 @@ public partial class EditPdfPage : BasePage
             using (var fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 await PdfViewer.SaveDocumentAsync(fileStream);
-
-                await FileService.DownloadFile(new FileModel(fileName, path));
             }
+
+            await FileService.DownloadFile(new FileModel(fileName, path));
         }
         catch (Exception ex)
         {
